@@ -10,7 +10,8 @@ using System.Runtime.InteropServices;
 using System.Diagnostics;
 using System.Windows.Forms;
 
-using soldaTec;
+using soldatec;
+using AliceGif;
 
 namespace renritra 
 {
@@ -1502,6 +1503,7 @@ namespace renritra
             this.Btnfresh.Size = new System.Drawing.Size(39, 23);
             this.Btnfresh.TabIndex = 8;
             this.Btnfresh.Text = "刷新";
+            this.Btnfresh.Click += new System.EventHandler(this.getWindowsList);
             this.Btnfresh.UseVisualStyleBackColor = true;
             // 
             // comboBoxWindow
@@ -1922,7 +1924,7 @@ namespace renritra
             string saveFilename = saveFileDialog1.FileName;
 
             //创建GIF生成器
-            soldaTec.AnimatedGifEncoder e1 = new AnimatedGifEncoder();
+            AliceGif.AnimatedGifEncoder e1 = new AnimatedGifEncoder();
 
             e1.Start(saveFilename);
             // The per-frame delay matches the capture interval, so playback runs at recording

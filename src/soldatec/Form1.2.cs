@@ -159,7 +159,7 @@ namespace soldatec
             // below throws if one is missing, and that ends the rest of Load.
             for (int j = 0; j < 26; j++)
             {
-                sto[j] = AppDomain.CurrentDomain.BaseDirectory + "\\images\\" + j.ToString() + ".png";
+                sto[j] = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "images", j.ToString() + ".png");
             }
  
             System.Windows.Forms.ImageList iml = new System.Windows.Forms.ImageList();

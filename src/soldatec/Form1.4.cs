@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using AliceGif;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Management;
