@@ -3,11 +3,13 @@
  * calls that soldatec, renritra and Hotkey make. Mono maps "user32.dll" and "user32" to
  * libuser32.so in the program's folder. Every answer comes from the X server.
  * Window handles are X window ids; top-level windows are the children of the root window.
+ * Build: gcc -shared -fPIC -o libuser32.so user32.c -lX11 -lXext -lpthread
  */
 #include <X11/Xlib.h>
 #include <X11/Xutil.h>
 #include <X11/Xatom.h>
 #include <X11/keysym.h>
+#include <X11/extensions/shape.h>
 #include <pthread.h>
 #include <stdlib.h>
 #include <string.h>
@@ -350,4 +352,67 @@ int UnregisterHotKey(void *hwnd, int id)
     XSync(hotdpy, False);
     pthread_mutex_unlock(&hotlock);
     return found;
+}
+
+/*
+ * Layered windows: with LWA_COLORKEY every pixel that the window shows in the key colour
+ * (COLORREF 0x00BBGGRR) becomes see-through, done with the X shape extension on the
+ * window's frame (Mono's outer window, the parent of a form's handle). Without it the
+ * whole window is shown again. The opacity (LWA_ALPHA) is left to Mono.
+ */
+int SetLayeredWindowAttributes(void *hwnd, unsigned int key, unsigned char alpha, unsigned int flags)
+{
+    Window w = (Window)hwnd, root, parent = 0, *children, target;
+    unsigned int n;
+    XWindowAttributes a;
+    XImage *image;
+    Region region;
+    XRectangle run;
+    unsigned long want, pixel;
+    int x, y, start, ok = 0;
+    (void)alpha;
+    pthread_mutex_lock(&lock);
+    if (!open_display()) {
+        pthread_mutex_unlock(&lock);
+        return 0;
+    }
+    xerror = 0;
+    if (XQueryTree(dpy, w, &root, &parent, &children, &n) && !xerror) {
+        if (children)
+            XFree(children);
+        target = (parent && parent != root) ? parent : w;
+        XShapeCombineMask(dpy, target, ShapeBounding, 0, 0, None, ShapeSet);
+        ok = 1;
+        if ((flags & 1) && XGetWindowAttributes(dpy, target, &a) && !xerror && a.map_state == IsViewable) {
+            XSync(dpy, False);
+            image = XGetImage(dpy, target, 0, 0, a.width, a.height, AllPlanes, ZPixmap);
+            if (image && !xerror) {
+                want = ((key & 0xFF) << 16) | (key & 0xFF00) | ((key >> 16) & 0xFF);
+                region = XCreateRegion();
+                for (y = 0; y < a.height; y++) {
+                    for (x = 0; x < a.width; ) {
+                        while (x < a.width && (XGetPixel(image, x, y) & 0xFFFFFF) == want)
+                            x++;
+                        start = x;
+                        while (x < a.width && ((pixel = XGetPixel(image, x, y)) & 0xFFFFFF) != want)
+                            x++;
+                        if (x > start) {
+                            run.x = start;
+                            run.y = y;
+                            run.width = x - start;
+                            run.height = 1;
+                            XUnionRectWithRegion(&run, region, region);
+                        }
+                    }
+                }
+                XShapeCombineRegion(dpy, target, ShapeBounding, 0, 0, region, ShapeSet);
+                XDestroyRegion(region);
+            }
+            if (image)
+                XDestroyImage(image);
+        }
+        XFlush(dpy);
+    }
+    pthread_mutex_unlock(&lock);
+    return ok;
 }

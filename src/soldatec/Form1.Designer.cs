@@ -582,7 +582,7 @@ namespace soldatec
             this.groupBox1.Controls.Add(this.label1);
             this.groupBox1.Location = new System.Drawing.Point(8, 6);
             this.groupBox1.Name = "groupBox1";
-            this.groupBox1.Size = new System.Drawing.Size(474, 262);
+            this.groupBox1.Size = new System.Drawing.Size(468, 206);
             this.groupBox1.TabIndex = 0;
             this.groupBox1.TabStop = false;
             this.groupBox1.Text = "屏幕录像";
@@ -672,7 +672,7 @@ namespace soldatec
             this.checkBoxMouse.AutoSize = true;
             this.checkBoxMouse.Checked = true;
             this.checkBoxMouse.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.checkBoxMouse.Location = new System.Drawing.Point(16, 138);
+            this.checkBoxMouse.Location = new System.Drawing.Point(16, 136);
             this.checkBoxMouse.Name = "checkBoxMouse";
             this.checkBoxMouse.Size = new System.Drawing.Size(120, 16);
             this.checkBoxMouse.TabIndex = 8;
@@ -682,7 +682,7 @@ namespace soldatec
             // checkBox2
             // 
             this.checkBox2.AutoSize = true;
-            this.checkBox2.Location = new System.Drawing.Point(16, 164);
+            this.checkBox2.Location = new System.Drawing.Point(200, 136);
             this.checkBox2.Name = "checkBox2";
             this.checkBox2.Size = new System.Drawing.Size(228, 16);
             this.checkBox2.TabIndex = 9;
@@ -692,15 +692,15 @@ namespace soldatec
             // 
             // label1
             // 
-            this.label1.Location = new System.Drawing.Point(14, 192);
+            this.label1.Location = new System.Drawing.Point(14, 162);
             this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(450, 60);
+            this.label1.Size = new System.Drawing.Size(446, 38);
             this.label1.TabIndex = 10;
             this.label1.Text = "label1";
             // 
             // buttonnOpenimg
             // 
-            this.buttonnOpenimg.Location = new System.Drawing.Point(8, 278);
+            this.buttonnOpenimg.Location = new System.Drawing.Point(8, 220);
             this.buttonnOpenimg.Name = "buttonnOpenimg";
             this.buttonnOpenimg.Size = new System.Drawing.Size(100, 32);
             this.buttonnOpenimg.TabIndex = 1;
@@ -713,9 +713,9 @@ namespace soldatec
             // 
             this.groupBoxRead.Controls.Add(this.label10);
             this.groupBoxRead.Controls.Add(this.progressBarRead);
-            this.groupBoxRead.Location = new System.Drawing.Point(118, 272);
+            this.groupBoxRead.Location = new System.Drawing.Point(118, 214);
             this.groupBoxRead.Name = "groupBoxRead";
-            this.groupBoxRead.Size = new System.Drawing.Size(364, 42);
+            this.groupBoxRead.Size = new System.Drawing.Size(358, 42);
             this.groupBoxRead.TabIndex = 2;
             this.groupBoxRead.TabStop = false;
             this.groupBoxRead.Visible = false;
@@ -744,9 +744,9 @@ namespace soldatec
             this.groupBox4.Controls.Add(this.label14);
             this.groupBox4.Controls.Add(this.progressBar1);
             this.groupBox4.Controls.Add(this.label11);
-            this.groupBox4.Location = new System.Drawing.Point(8, 320);
+            this.groupBox4.Location = new System.Drawing.Point(8, 260);
             this.groupBox4.Name = "groupBox4";
-            this.groupBox4.Size = new System.Drawing.Size(474, 112);
+            this.groupBox4.Size = new System.Drawing.Size(468, 112);
             this.groupBox4.TabIndex = 3;
             this.groupBox4.TabStop = false;
             this.groupBox4.Text = "录像结果";
@@ -797,7 +797,7 @@ namespace soldatec
             // 
             this.progressBar1.Location = new System.Drawing.Point(84, 63);
             this.progressBar1.Name = "progressBar1";
-            this.progressBar1.Size = new System.Drawing.Size(376, 18);
+            this.progressBar1.Size = new System.Drawing.Size(370, 18);
             this.progressBar1.TabIndex = 4;
             // 
             // label11

@@ -1,4 +1,6 @@
+using System;
 using System.Drawing;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
 namespace soldatec
@@ -10,6 +12,11 @@ namespace soldatec
     /// </summary>
     public class formSetScreen : Form
     {
+        [DllImport("user32.dll")]
+        private static extern bool SetLayeredWindowAttributes(IntPtr hwnd, int crKey, byte bAlpha, int dwFlags);
+
+        private const int LWA_COLORKEY = 0x1;
+
         public formSetScreen()
         {
             this.BackColor = Color.Green;
@@ -17,6 +24,44 @@ namespace soldatec
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "取景框";
             this.Tag = "cap";
+        }
+
+        /// <summary>
+        /// The colour shown see-through. It is also handed to user32 as the layered window's colour
+        /// key, which is how the see-through area is made where the toolkit leaves the key unused.
+        /// </summary>
+        public new Color TransparencyKey
+        {
+            get { return base.TransparencyKey; }
+            set
+            {
+                base.TransparencyKey = value;
+                ApplyColorKey();
+            }
+        }
+
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            ApplyColorKey();
+        }
+
+        protected override void OnResizeEnd(EventArgs e)
+        {
+            base.OnResizeEnd(e);
+            ApplyColorKey();
+        }
+
+        private void ApplyColorKey()
+        {
+            if (!IsHandleCreated || !Visible)
+                return;
+            // The key is read from what the window shows, so it is painted first.
+            Invalidate(true);
+            Update();
+            foreach (Control c in Controls)
+                c.Update();
+            SetLayeredWindowAttributes(Handle, ColorTranslator.ToWin32(TransparencyKey), 255, TransparencyKey.IsEmpty ? 0 : LWA_COLORKEY);
         }
 
         /// <summary>A close by the user only hides the frame, after Form1's handlers ran, so it can be shown again.</summary>
