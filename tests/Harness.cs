@@ -1,0 +1,187 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Reflection;
+using System.ComponentModel;
+using System.Threading;
+using System.Windows.Forms;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Tests
+{
+    /// <summary>Reaches a form's controls and handlers as the program joins them, and pumps its messages.</summary>
+    static class UI
+    {
+        const BindingFlags All = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
+        public static T Get<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, All).GetValue(o);
+        }
+
+        public static void Set(object o, string name, object value)
+        {
+            o.GetType().GetField(name, All).SetValue(o, value);
+        }
+
+        /// <summary>Raises an event of a control the way user input does (OnClick, OnMouseDown ...).</summary>
+        public static void Raise(object control, string onEvent, EventArgs e)
+        {
+            control.GetType().GetMethod(onEvent, All, null, new[] { e.GetType() }, null).Invoke(control, new object[] { e });
+        }
+
+        public static void Press(object form, string control)
+        {
+            object c = form.GetType().GetField(control, All).GetValue(form);
+            if (c is ToolStripItem item)
+                item.PerformClick();
+            else
+                Raise(c, "OnClick", EventArgs.Empty);
+        }
+
+        public static MouseEventArgs Mouse(int x, int y)
+        {
+            return new MouseEventArgs(MouseButtons.Left, 1, x, y, 0);
+        }
+
+        public static void Pump(int ms)
+        {
+            var watch = Stopwatch.StartNew();
+            do
+            {
+                Application.DoEvents();
+                Thread.Sleep(5);
+            } while (watch.ElapsedMilliseconds < ms);
+        }
+
+        public static bool PumpUntil(Func<bool> done, int ms = 20000)
+        {
+            var watch = Stopwatch.StartNew();
+            while (!done())
+            {
+                if (watch.ElapsedMilliseconds > ms)
+                    return false;
+                Application.DoEvents();
+                Thread.Sleep(5);
+            }
+            return true;
+        }
+
+        /// <summary>While it lives, every modal box (message box or file dialog) that opens is noted and answered.</summary>
+        public sealed class Modals : IDisposable
+        {
+            readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+            public readonly List<string> Seen = new List<string>();
+
+            public Modals(DialogResult answer)
+            {
+                timer.Interval = 50;
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms)
+                    {
+                        if (f.Modal && f.Visible)
+                        {
+                            Seen.Add(f.Text);
+                            f.DialogResult = answer;
+                            break;
+                        }
+                    }
+                };
+                timer.Start();
+            }
+
+            public void Dispose()
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
+        }
+
+        public static string TempFile(string name)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "gif-tests");
+            Directory.CreateDirectory(dir);
+            string path = Path.Combine(dir, name);
+            File.Delete(path);
+            return path;
+        }
+    }
+
+    /// <summary>soldatec started as Program.Main starts it: Form1, with the GIF path as Tag when given.</summary>
+    sealed class Soldatec : IDisposable
+    {
+        public readonly soldatec.Form1 Form;
+
+        public Soldatec(params string[] args)
+        {
+            var settings = (System.Configuration.ApplicationSettingsBase)typeof(soldatec.Form1).Assembly
+                .GetType("soldatec.Properties.Settings").GetProperty("Default").GetValue(null);
+            settings.Reset();
+            Form = new soldatec.Form1();
+            if (args.Length > 0)
+                Form.Tag = args;
+            Form.Show();
+            UI.Pump(200);
+        }
+
+        public T Get<T>(string name) { return UI.Get<T>(Form, name); }
+        public void Press(string control) { UI.Press(Form, control); }
+        public List<Image> Frames { get { return Get<List<Image>>("motoimage"); } }
+
+        /// <summary>Reads a GIF the way the command line does and waits for the preview that follows.</summary>
+        public void Load(string path)
+        {
+            UI.Set(Form, "gifpath", path);
+            Frames.Clear();
+            Get<ListView>("listView1").Clear();
+            Get<BackgroundWorker>("backgroundWorkerRead").RunWorkerAsync();
+            UI.PumpUntil(() => !Get<BackgroundWorker>("backgroundWorkerRead").IsBusy && Get<Form>("f2").Visible);
+        }
+
+        /// <summary>Opens the edit tab on what is loaded, as the preview's "edit" request does.</summary>
+        public void Edit()
+        {
+            if (Get<Form>("f2").Visible)
+                Press("buttonShow");
+            Press("buttonEgif");
+            UI.Pump(100);
+        }
+
+        public void Dispose()
+        {
+            foreach (string name in new[] { "fss", "f2", "f4" })
+                Get<Form>(name).Hide();
+            Form.Close();
+            Form.Dispose();
+            UI.Pump(100);
+        }
+    }
+
+    sealed class Renritra : IDisposable
+    {
+        public readonly renritra.Form1 Form;
+
+        public Renritra()
+        {
+            Form = new renritra.Form1();
+            Form.Show();
+            UI.Pump(200);
+        }
+
+        public T Get<T>(string name) { return UI.Get<T>(Form, name); }
+        public void Press(string control) { UI.Press(Form, control); }
+
+        public void Dispose()
+        {
+            foreach (string name in new[] { "fss", "f2" })
+                Get<Form>(name).Hide();
+            Form.Close();
+            Form.Dispose();
+            UI.Pump(100);
+        }
+    }
+}
