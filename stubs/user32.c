@@ -2,7 +2,8 @@
  * Stand-in for Windows' user32.dll under Mono: a small native library over Xlib, written from the
  * calls that soldatec, renritra and Hotkey make. Mono maps "user32.dll" and "user32" to
  * libuser32.so in the program's folder. Every answer comes from the X server.
- * Window handles are X window ids; top-level windows are the children of the root window.
+ * Window handles are X window ids. Top-level windows are the children of the root window or,
+ * under a reparenting window manager, the client windows in its frames (they have WM_STATE).
  * Build: gcc -shared -fPIC -o libuser32.so user32.c -lX11 -lXext -lpthread
  */
 #include <X11/Xlib.h>
@@ -64,12 +65,56 @@ int GetCursorPos(POINT *p)
     return ok;
 }
 
-/* The child of the root that holds w, or 0. The caller holds the lock. */
+/* Whether a window manager manages w as a client window (it has WM_STATE). The caller holds the lock. */
+static int is_client(Window w)
+{
+    Atom type;
+    int format;
+    unsigned long count, after;
+    unsigned char *data = NULL;
+    int found;
+    xerror = 0;
+    found = XGetWindowProperty(dpy, w, XInternAtom(dpy, "WM_STATE", False), 0, 1, False, AnyPropertyType,
+                               &type, &format, &count, &after, &data) == Success && type != None && !xerror;
+    if (data)
+        XFree(data);
+    return found;
+}
+
+/* The application window of a child of the root: itself, or the client that a reparenting
+ * window manager's frame holds. The caller holds the lock. */
+static Window client_of(Window w)
+{
+    Window root, parent, *children = NULL, found = 0;
+    unsigned int n, i;
+    if (is_client(w))
+        return w;
+    xerror = 0;
+    if (!XQueryTree(dpy, w, &root, &parent, &children, &n) || xerror)
+        return w;
+    for (i = 0; i < n && !found; i++) {
+        if (is_client(children[i]))
+            found = children[i];
+    }
+    for (i = 0; i < n && !found; i++) {
+        Window c = client_of(children[i]);
+        if (c != children[i])
+            found = c;
+    }
+    if (children)
+        XFree(children);
+    return found ? found : w;
+}
+
+/* The top-level window that holds w: a managed client, or a child of the root; 0 if none.
+ * The caller holds the lock. */
 static Window toplevel_of(Window w)
 {
     Window root = DefaultRootWindow(dpy), parent, r, *children;
     unsigned int n;
     while (w && w != root) {
+        if (is_client(w))
+            return w;
         xerror = 0;
         if (!XQueryTree(dpy, w, &r, &parent, &children, &n) || xerror)
             return 0;
@@ -108,7 +153,8 @@ int EnumWindows(EnumProc proc, int lparam)
         return 0;
     }
     copy = malloc(sizeof(Window) * (n ? n : 1));
-    memcpy(copy, children, sizeof(Window) * n);
+    for (i = 0; i < n; i++)
+        copy[i] = client_of(children[i]);
     if (children)
         XFree(children);
     pthread_mutex_unlock(&lock);
@@ -166,7 +212,7 @@ int GetParent(int hwnd)
         if (XQueryTree(dpy, (Window)hwnd, &root, &parent, &children, &n) && !xerror) {
             if (children)
                 XFree(children);
-            if (parent != root)
+            if (parent != root && !is_client((Window)hwnd))
                 result = (int)parent;
         }
     }

@@ -530,7 +530,7 @@ namespace soldatec
             else
             {
                 int lk = listView1.CheckedItems.Count;
-                foreach (ListViewItem xen in listView1.Items)
+                foreach (ListViewItem xen in new System.Collections.ArrayList(listView1.Items))
                 {
                     if (xen.Checked)
                     {

@@ -8,6 +8,7 @@ namespace soldatec
     /// <summary>
     /// The capture frame (fss). Its green area marks what is recorded: Form1 makes green see-through
     /// while recording and YellowGreen while framing, and sets its size, border, opacity and children.
+    /// Green starts see-through, so a frame kept on screen while recording is not recorded itself.
     /// Tag tells Form1 what closing it means ("cap" or "new").
     /// </summary>
     public class formSetScreen : Form
@@ -20,6 +21,7 @@ namespace soldatec
         public formSetScreen()
         {
             this.BackColor = Color.Green;
+            this.TransparencyKey = Color.Green;
             this.ShowInTaskbar = false;
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "取景框";
@@ -46,9 +48,9 @@ namespace soldatec
             ApplyColorKey();
         }
 
-        protected override void OnResizeEnd(EventArgs e)
+        protected override void OnSizeChanged(EventArgs e)
         {
-            base.OnResizeEnd(e);
+            base.OnSizeChanged(e);
             ApplyColorKey();
         }
 
