@@ -404,7 +404,9 @@ int UnregisterHotKey(void *hwnd, int id)
  * Layered windows: with LWA_COLORKEY every pixel that the window shows in the key colour
  * (COLORREF 0x00BBGGRR) becomes see-through, done with the X shape extension on the
  * window's frame (Mono's outer window, the parent of a form's handle). Without it the
- * whole window is shown again. The opacity (LWA_ALPHA) is left to Mono.
+ * whole window is shown again. The opacity (LWA_ALPHA) is left to Mono. A window that is not
+ * on screen, or shows no pixel of the key colour (not painted yet), is left whole: that call
+ * returns 0.
  */
 int SetLayeredWindowAttributes(void *hwnd, unsigned int key, unsigned char alpha, unsigned int flags)
 {
@@ -415,7 +417,7 @@ int SetLayeredWindowAttributes(void *hwnd, unsigned int key, unsigned char alpha
     Region region;
     XRectangle run;
     unsigned long want, pixel;
-    int x, y, start, ok = 0;
+    int x, y, start, keyed, ok = 0;
     (void)alpha;
     pthread_mutex_lock(&lock);
     if (!open_display()) {
@@ -428,17 +430,23 @@ int SetLayeredWindowAttributes(void *hwnd, unsigned int key, unsigned char alpha
             XFree(children);
         target = (parent && parent != root) ? parent : w;
         XShapeCombineMask(dpy, target, ShapeBounding, 0, 0, None, ShapeSet);
-        ok = 1;
+        ok = !(flags & 1);
         if ((flags & 1) && XGetWindowAttributes(dpy, target, &a) && !xerror && a.map_state == IsViewable) {
+            ok = 1;
+            /* The window's own client has just painted it; its requests reach the server first. */
             XSync(dpy, False);
+            usleep(20000);
             image = XGetImage(dpy, target, 0, 0, a.width, a.height, AllPlanes, ZPixmap);
             if (image && !xerror) {
                 want = ((key & 0xFF) << 16) | (key & 0xFF00) | ((key >> 16) & 0xFF);
                 region = XCreateRegion();
+                keyed = 0;
                 for (y = 0; y < a.height; y++) {
                     for (x = 0; x < a.width; ) {
-                        while (x < a.width && (XGetPixel(image, x, y) & 0xFFFFFF) == want)
+                        while (x < a.width && (XGetPixel(image, x, y) & 0xFFFFFF) == want) {
                             x++;
+                            keyed = 1;
+                        }
                         start = x;
                         while (x < a.width && ((pixel = XGetPixel(image, x, y)) & 0xFFFFFF) != want)
                             x++;
@@ -451,7 +459,10 @@ int SetLayeredWindowAttributes(void *hwnd, unsigned int key, unsigned char alpha
                         }
                     }
                 }
-                XShapeCombineRegion(dpy, target, ShapeBounding, 0, 0, region, ShapeSet);
+                if (keyed)
+                    XShapeCombineRegion(dpy, target, ShapeBounding, 0, 0, region, ShapeSet);
+                else
+                    ok = 0;
                 XDestroyRegion(region);
             }
             if (image)

@@ -24,7 +24,7 @@ namespace renritra
         private System.Drawing.Point oldTagmousePox = new Point();//老鼠标位置
         private System.Drawing.Point oldMousePox = new Point();//老鼠标中心位置
 
-        PixelFormat setPixelFormat = PixelFormat.Format16bppRgb565;//影片色彩丰富度
+        PixelFormat setPixelFormat = PixelFormat.Format24bppRgb;//影片色彩丰富度
         int timerNum = 1;//鼠标移动次数
         int ik = 61;//GIF动态时间轴
         formSetScreen fss = new formSetScreen();//选择窗口对象_录制屏幕对象
@@ -114,7 +114,7 @@ namespace renritra
             Graphics graph = null;
 
             rect = Screen.PrimaryScreen.Bounds;//屏幕的大小捕获
-            bitMap = new Bitmap(rect.Width, rect.Height, PixelFormat.Format16bppRgb565);
+            bitMap = new Bitmap(rect.Width, rect.Height, PixelFormat.Format24bppRgb);
             graph = Graphics.FromImage(bitMap);
             graph.CopyFromScreen(rect.X, rect.Y, 0, 0, rect.Size, CopyPixelOperation.SourceCopy);
             img = bitMap;
@@ -130,7 +130,7 @@ namespace renritra
                 // 900, and the bitmap is 800 pixels wide.
                 des.Size = new System.Drawing.Size(windowRect.Width - windowRect.Left, windowRect.Height - windowRect.Top);
 
-                bitMap = new Bitmap(des.Width, des.Height, PixelFormat.Format16bppRgb565);
+                bitMap = new Bitmap(des.Width, des.Height, PixelFormat.Format24bppRgb);
                 graph = Graphics.FromImage(bitMap);
                 graph.CopyFromScreen(windowRect.Left, windowRect.Top, 0, 0, des.Size, CopyPixelOperation.SourceCopy);
                 img = bitMap;

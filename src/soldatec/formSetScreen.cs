@@ -18,6 +18,8 @@ namespace soldatec
 
         private const int LWA_COLORKEY = 0x1;
 
+        private int keyTries;
+
         public formSetScreen()
         {
             this.BackColor = Color.Green;
@@ -63,7 +65,13 @@ namespace soldatec
             Update();
             foreach (Control c in Controls)
                 c.Update();
-            SetLayeredWindowAttributes(Handle, ColorTranslator.ToWin32(TransparencyKey), 255, TransparencyKey.IsEmpty ? 0 : LWA_COLORKEY);
+            if (SetLayeredWindowAttributes(Handle, ColorTranslator.ToWin32(TransparencyKey), 255, TransparencyKey.IsEmpty ? 0 : LWA_COLORKEY))
+                keyTries = 0;
+            else if (++keyTries < 25)
+                // Not on screen or not painted yet: tried again once the messages before it are done.
+                BeginInvoke(new MethodInvoker(ApplyColorKey));
+            else
+                keyTries = 0;
         }
 
         /// <summary>A close by the user only hides the frame, after Form1's handlers ran, so it can be shown again.</summary>
