@@ -1,0 +1,245 @@
+using System;
+using System.Diagnostics;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>One test for each of renritra's jobs, run from its start.</summary>
+    public class RenritraJobs
+    {
+        static Image[] Recorded(Renritra app)
+        {
+            return app.Get<Image[]>("motoimage").Skip(61).TakeWhile(i => i != null).ToArray();
+        }
+
+        static void RecordOneSecond(Renritra app)
+        {
+            app.Get<NumericUpDown>("numDelay").Value = 1;
+            app.Get<NumericUpDown>("numericUpDownFPS").Value = 5;
+            app.Press("buttonStartCap");
+            Assert.Equal("停止录像", app.Get<Button>("buttonStartCap").Text);
+            Assert.True(UI.PumpUntil(() => app.Get<Button>("buttonStartCap").Text == "录像"));
+        }
+
+        [Fact]
+        public void Start_OpensBothTabsAndTheHotkeysRecordAndPause()
+        {
+            using (var app = new Renritra())
+            {
+                Assert.Equal(2, app.Get<TabControl>("tabControlMain").TabCount);
+                Assert.Equal(0, app.Get<ComboBox>("comboBoxType").SelectedIndex);
+                app.Get<NumericUpDown>("numDelay").Value = 5;
+                Process.Start("xdotool", "key F2").WaitForExit();
+                Assert.True(UI.PumpUntil(() => app.Get<Button>("buttonStartCap").Text == "停止录像", 5000));
+                Process.Start("xdotool", "key Escape").WaitForExit();
+                Assert.True(UI.PumpUntil(() => app.Get<Button>("buttonPause").Text == "继续", 5000));
+                Process.Start("xdotool", "key F2").WaitForExit();
+                Assert.True(UI.PumpUntil(() => app.Get<Button>("buttonStartCap").Text == "录像", 5000));
+            }
+        }
+
+        [Fact]
+        public void Viewfinder_ShowsTheFrameWhoseSizeTheFieldsFollow()
+        {
+            using (var app = new Renritra())
+            {
+                var fss = app.Get<Form>("fss");
+                app.Press("buttonSet");
+                Assert.True(fss.Visible);
+                Assert.Equal("结束取景", app.Get<ToolStripMenuItem>("M1").Text);
+                fss.ClientSize = new Size(300, 200);
+                Assert.True(UI.PumpUntil(() => app.Get<NumericUpDown>("numericUpDownWidth").Value == 300, 3000));
+                Assert.Equal(200, app.Get<NumericUpDown>("numericUpDownHeigth").Value);
+                UI.Raise(app.Get<PictureBox>("pic"), "OnDoubleClick", EventArgs.Empty);
+                Assert.False(fss.Visible);
+                Assert.Equal("取景", app.Get<Button>("buttonSet").Text);
+            }
+        }
+
+        [Fact]
+        public void Record_TheViewfinderAreaUnderTheKeptFrame()
+        {
+            using (var app = new Renritra())
+            using (var under = new Form { BackColor = Color.Blue, FormBorderStyle = FormBorderStyle.None, StartPosition = FormStartPosition.Manual, ShowInTaskbar = false })
+            {
+                app.Form.Location = new Point(0, 0);
+                app.Press("buttonSet");
+                var fss = app.Get<Form>("fss");
+                UI.Pump(300);
+                under.Bounds = fss.Bounds;
+                under.Show();
+                fss.Activate();
+                UI.Pump(300);
+                RecordOneSecond(app);
+                Image[] frames = Recorded(app);
+                Assert.Equal(6, frames.Length);
+                Assert.Equal(app.Get<PictureBox>("pic").Size, frames[0].Size);
+                Color c = ((Bitmap)frames[3]).GetPixel(20, 20);
+                Assert.True(c.B > 200 && c.G < 60 && c.R < 60, c.ToString());
+                Assert.True(app.Get<Button>("buttonShow").Enabled);
+            }
+        }
+
+        [Fact]
+        public void Record_TheChosenWindowOnlyWhileItIsInFront()
+        {
+            using (var app = new Renritra())
+            using (var target = new Form { Text = "record-me", BackColor = Color.Red, StartPosition = FormStartPosition.Manual, Bounds = new Rectangle(600, 500, 240, 160) })
+            {
+                app.Form.Location = new Point(0, 0);
+                target.Show();
+                UI.Pump(300);
+                app.Get<TabControl>("tabControlMain").SelectedIndex = 1;
+                app.Get<ComboBox>("comboBoxType").SelectedIndex = 1;
+                Assert.Equal(1, app.Get<TabControl>("tabControlStep2").SelectedIndex);
+                var list = app.Get<ComboBox>("comboBoxWindow");
+                var entry = list.Items.Cast<soldatec.TextAndValue>().Single(t => t.DisplayText == "record-me");
+                list.SelectedItem = entry;
+                Assert.Equal(int.Parse(entry.RealValue), UI.Get<int>(app.Form, "handle"));
+
+                app.Get<NumericUpDown>("numDelay").Value = 1;
+                app.Get<NumericUpDown>("numericUpDownFPS").Value = 5;
+                app.Press("buttonStartCap");
+                app.Form.Activate();
+                UI.Pump(700);
+                Assert.Empty(Recorded(app));
+                target.Activate();
+                Assert.True(UI.PumpUntil(() => app.Get<Button>("buttonStartCap").Text == "录像"));
+                Image[] frames = Recorded(app);
+                Assert.Equal(6, frames.Length);
+                Color c = ((Bitmap)frames[2]).GetPixel(frames[2].Width / 2, frames[2].Height / 2);
+                Assert.True(c.R > 200 && c.G < 60, c.ToString());
+            }
+        }
+
+        [Fact]
+        public void Record_ABoxFollowingThePointer()
+        {
+            using (var app = new Renritra())
+            using (var target = new Form { Text = "pointer-here", StartPosition = FormStartPosition.Manual, Bounds = new Rectangle(500, 400, 300, 200) })
+            {
+                target.Show();
+                UI.Pump(300);
+                app.Get<TabControl>("tabControlMain").SelectedIndex = 1;
+                app.Get<ComboBox>("comboBoxType").SelectedIndex = 1;
+                var list = app.Get<ComboBox>("comboBoxWindow");
+                list.SelectedItem = list.Items.Cast<soldatec.TextAndValue>().Single(t => t.DisplayText == "pointer-here");
+                app.Get<ComboBox>("comboBoxType").SelectedIndex = 2;
+                Assert.Equal(2, app.Get<TabControl>("tabControlStep2").SelectedIndex);
+                app.Get<NumericUpDown>("numericUpDownWidth").Value = 120;
+                app.Get<NumericUpDown>("numericUpDownHeigth").Value = 90;
+                Process.Start("xdotool", "mousemove 640 500").WaitForExit();
+                target.Activate();
+                UI.Pump(200);
+                RecordOneSecond(app);
+                Image[] frames = Recorded(app);
+                Assert.Equal(6, frames.Length);
+                Assert.All(frames, f => Assert.Equal(new Size(120, 90), f.Size));
+            }
+        }
+
+        [Fact]
+        public void Pause_TakesNoFrameUntilContinued()
+        {
+            using (var app = new Renritra())
+            {
+                app.Get<NumericUpDown>("numDelay").Value = 1;
+                app.Get<NumericUpDown>("numericUpDownFPS").Value = 5;
+                app.Press("buttonStartCap");
+                UI.Pump(500);
+                app.Press("buttonPause");
+                Assert.Equal("继续", app.Get<ToolStripMenuItem>("M3").Text);
+                int held = Recorded(app).Length;
+                UI.Pump(700);
+                Assert.Equal(held, Recorded(app).Length);
+                app.Press("M3");
+                Assert.True(UI.PumpUntil(() => app.Get<Button>("buttonStartCap").Text == "录像"));
+                Assert.Equal(6, Recorded(app).Length);
+            }
+        }
+
+        [Fact]
+        public void Preview_PlaysAtTheChosenScale()
+        {
+            using (var app = new Renritra())
+            {
+                RecordOneSecond(app);
+                app.Get<NumericUpDown>("numQxd").Value = 50;
+                app.Press("M4");
+                var f2 = app.Get<Form>("f2");
+                Assert.True(f2.Visible);
+                Image first = Recorded(app)[0];
+                Assert.Equal((int)(first.Width * 0.5f) + 70, f2.Width);
+                var pics = app.Get<PictureBox>("pics");
+                Assert.True(UI.PumpUntil(() => pics.Image != null && pics.Image != first, 3000));
+                app.Press("buttonShow");
+                Assert.False(f2.Visible);
+            }
+        }
+
+        [Fact]
+        public void Save_WritesTheGifAtTheScaleWithTheFrameDelay()
+        {
+            string saved = UI.TempFile("renritra.gif");
+            using (var app = new Renritra())
+            {
+                RecordOneSecond(app);
+                Size size = Recorded(app)[0].Size;
+                app.Get<NumericUpDown>("numQxd").Value = 50;
+                app.Get<SaveFileDialog>("saveFileDialog1").FileName = saved;
+                app.Get<System.ComponentModel.BackgroundWorker>("backgroundWorkerSave").RunWorkerAsync();
+                Assert.True(UI.PumpUntil(() => app.Get<ToolStripStatusLabel>("labelReady").Text == "已生成文件：" + saved));
+                Assert.Contains(saved, Clipboard.GetFileDropList().Cast<string>());
+                using (var gif = Gifs.Read(saved))
+                {
+                    Assert.Equal(6, gif.Frames.Count);
+                    Assert.Equal(size.Width / 2, gif.Width);
+                    Assert.Equal(size.Height / 2, gif.Height);
+                    Assert.Equal(20, SixLabors.ImageSharp.MetadataExtensions.GetGifMetadata(gif.Frames[0].Metadata).FrameDelay);
+                }
+            }
+        }
+
+        [Fact]
+        public void FreeEdition_OpensTheUpgradeWindowAndRestoresTheCaption()
+        {
+            using (var app = new Renritra())
+            {
+                var title = app.Get<TextBox>("textBoxTitle");
+                title.Text = "mine";
+                Assert.Equal("动图专家-福州闻道出品", title.Text);
+                Assert.Contains(Application.OpenForms.Cast<Form>(), f => f is soldatec.Form4 && f.Visible);
+                foreach (var f in Application.OpenForms.OfType<soldatec.Form4>().ToList())
+                    f.Dispose();
+                app.Press("button1");
+                Assert.Contains(Application.OpenForms.Cast<Form>(), f => f is soldatec.Form4 && f.Visible);
+                foreach (var f in Application.OpenForms.OfType<soldatec.Form4>().ToList())
+                    f.Dispose();
+            }
+        }
+
+        [Fact]
+        public void TrayAndWindow_MinimiseRestoreTopMostAndExit()
+        {
+            using (var app = new Renritra())
+            {
+                var tray = app.Get<NotifyIcon>("notifyIcon1");
+                app.Get<CheckBox>("checkBox2").Checked = false;
+                Assert.False(app.Form.TopMost);
+                app.Get<CheckBox>("checkBox2").Checked = true;
+                Assert.True(app.Form.TopMost);
+                app.Form.WindowState = FormWindowState.Minimized;
+                Assert.True(UI.PumpUntil(() => tray.Visible, 3000));
+                typeof(NotifyIcon).GetMethod("OnMouseDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(tray, new object[] { UI.Mouse(0, 0) });
+                Assert.True(UI.PumpUntil(() => app.Form.WindowState == FormWindowState.Normal, 3000));
+                app.Press("退出");
+                Assert.False(tray.Visible);
+                Assert.True(app.Form.IsDisposed || !app.Form.Visible);
+            }
+        }
+    }
+}
