@@ -339,6 +339,14 @@ namespace renritra
                             {
                                 sY = 0;
                             }
+                            if (sX + imgWidth + w > rect.Width)
+                            {
+                                sX = rect.Width - imgWidth - w;
+                            }
+                            if (sY + imgHeight + h > rect.Height)
+                            {
+                                sY = rect.Height - imgHeight - h;
+                            }
 
                             Size des2 = new Size(imgWidth + w, imgHeight + h);
                             bitMap = new Bitmap(imgWidth + w, imgHeight + h, setPixelFormat);
