@@ -123,7 +123,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Preview_PlaysInALoopAndAsksToEdit()
+        public void Preview_PlaysInALoopAndAsksToSaveOrEdit()
         {
             string gif = Gifs.Make("preview.gif", 3, 120, 90, 10);
             using (var app = new Soldatec())
@@ -137,6 +137,16 @@ namespace Tests
                 app.Press("buttonShow");
                 Assert.False(f2.Visible);
                 Assert.Equal("预览", app.Get<Button>("buttonShow").Text);
+
+                app.Press("M4");
+                Assert.True(f2.Visible);
+                using (var modals = new UI.Modals(DialogResult.Cancel))
+                {
+                    f2.ContextMenuStrip.Items[0].PerformClick();
+                    Assert.Equal(new[] { "Save As" }, modals.Seen);
+                }
+                Assert.False(f2.Visible);
+                Assert.Equal("pre", f2.Tag);
 
                 app.Press("M4");
                 Assert.True(f2.Visible);
