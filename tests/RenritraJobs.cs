@@ -241,5 +241,26 @@ namespace Tests
                 Assert.True(app.Form.IsDisposed || !app.Form.Visible);
             }
         }
+
+        [Fact]
+        public void Links_HandTheAddressesToTheSystemsBrowser()
+        {
+            string opened = UI.TempFile("opened.txt");
+            string browser = UI.TempFile("browser.sh");
+            System.IO.File.WriteAllText(browser, "#!/bin/sh\necho \"$1\" >> " + opened + "\n");
+            Process.Start("chmod", "+x " + browser).WaitForExit();
+            Environment.SetEnvironmentVariable("BROWSER", browser);
+            using (var app = new Renritra())
+            {
+                foreach (string name in new[] { "linkLabel1", "linkLabel2" })
+                {
+                    var link = app.Get<LinkLabel>(name);
+                    UI.Raise(link, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(link.Links[0]));
+                }
+                Assert.True(UI.PumpUntil(() => System.IO.File.Exists(opened) && System.IO.File.ReadAllLines(opened).Length == 2, 10000));
+                Assert.Equal(new[] { "http://www.gifstudio.example/", "http://www.gifstudio.example/gif/" },
+                    System.IO.File.ReadAllLines(opened).OrderBy(l => l.Length));
+            }
+        }
     }
 }
