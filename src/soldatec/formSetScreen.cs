@@ -65,10 +65,10 @@ namespace soldatec
             Update();
             foreach (Control c in Controls)
                 c.Update();
-            if (SetLayeredWindowAttributes(Handle, ColorTranslator.ToWin32(TransparencyKey), 255, TransparencyKey.IsEmpty ? 0 : LWA_COLORKEY))
-                keyTries = 0;
-            else if (++keyTries < 25)
-                // Not on screen or not painted yet: tried again once the messages before it are done.
+            bool keyed = SetLayeredWindowAttributes(Handle, ColorTranslator.ToWin32(TransparencyKey), 255, TransparencyKey.IsEmpty ? 0 : LWA_COLORKEY);
+            // A background in the key colour shows key pixels once the window is on screen and painted;
+            // until then it is tried again after the messages before it.
+            if (!keyed && TransparencyKey == BackColor && ++keyTries < 25)
                 BeginInvoke(new MethodInvoker(ApplyColorKey));
             else
                 keyTries = 0;
