@@ -116,11 +116,19 @@ namespace Tests
     {
         public readonly soldatec.Form1 Form;
 
+        /// <summary>soldatec's user settings (Properties.Settings.Default).</summary>
+        public static System.Configuration.ApplicationSettingsBase Settings
+        {
+            get
+            {
+                return (System.Configuration.ApplicationSettingsBase)typeof(soldatec.Form1).Assembly
+                    .GetType("soldatec.Properties.Settings").GetProperty("Default").GetValue(null);
+            }
+        }
+
         public Soldatec(params string[] args)
         {
-            var settings = (System.Configuration.ApplicationSettingsBase)typeof(soldatec.Form1).Assembly
-                .GetType("soldatec.Properties.Settings").GetProperty("Default").GetValue(null);
-            settings.Reset();
+            Settings.Reset();
             Form = new soldatec.Form1();
             if (args.Length > 0)
                 Form.Tag = args;

@@ -27,8 +27,7 @@ namespace Tests
                 Assert.Equal(1, lowest);
                 Assert.Equal(2 * 5 + 1, app.Frames.Count);
                 Assert.Equal(2, delay.Value);
-                Assert.Equal(5, (int)typeof(soldatec.Form1).Assembly.GetType("soldatec.Properties.Settings")
-                    .GetProperty("workFps").GetValue(typeof(soldatec.Form1).Assembly.GetType("soldatec.Properties.Settings").GetProperty("Default").GetValue(null)));
+                Assert.Equal(5, Soldatec.Settings["workFps"]);
             }
         }
 
@@ -136,10 +135,8 @@ namespace Tests
         {
             using (var app = new Soldatec())
             {
-                var settings = (System.Configuration.ApplicationSettingsBase)typeof(soldatec.Form1).Assembly
-                    .GetType("soldatec.Properties.Settings").GetProperty("Default").GetValue(null);
-                settings["ccpu"] = "QUJDREVGR0g=";
-                settings.Save();
+                Soldatec.Settings["ccpu"] = "QUJDREVGR0g=";
+                Soldatec.Settings.Save();
                 var next = new soldatec.Form1();
                 next.Show();
                 UI.Pump(200);

@@ -394,17 +394,10 @@ namespace Tests
                 }
                 Assert.False(f4.Visible);
                 Assert.True(app.Form.Visible);
-                Assert.Equal("not-a-code", Settings("ccpu"));
+                Assert.Equal("not-a-code", Soldatec.Settings["ccpu"]);
                 app.Press("buttonDelreg");
-                Assert.Equal("0", Settings("ccpu"));
+                Assert.Equal("0", Soldatec.Settings["ccpu"]);
             }
-        }
-
-        static object Settings(string name)
-        {
-            var settings = (System.Configuration.ApplicationSettingsBase)typeof(soldatec.Form1).Assembly
-                .GetType("soldatec.Properties.Settings").GetProperty("Default").GetValue(null);
-            return settings[name];
         }
 
         [Fact]
@@ -423,7 +416,7 @@ namespace Tests
                 Assert.True(app.Form.TopMost);
                 app.Press("退出");
                 Assert.False(tray.Visible);
-                Assert.Equal("闻道动图", Settings("impress"));
+                Assert.Equal("闻道动图", Soldatec.Settings["impress"]);
             }
         }
 
