@@ -3,10 +3,12 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.ComponentModel;
 using System.Threading;
 using System.Windows.Forms;
+using Xunit;
 
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
@@ -182,6 +184,33 @@ namespace Tests
 
         public T Get<T>(string name) { return UI.Get<T>(Form, name); }
         public void Press(string control) { UI.Press(Form, control); }
+
+        /// <summary>The frames recorded: from slot 61 up to the first empty one.</summary>
+        public Image[] Recorded
+        {
+            get { return Get<Image[]>("motoimage").Skip(61).TakeWhile(i => i != null).ToArray(); }
+        }
+
+        /// <summary>Picks "选定窗体" on the advanced tab and the window with this title from the list.</summary>
+        public soldatec.TextAndValue ChooseWindow(string title)
+        {
+            Get<TabControl>("tabControlMain").SelectedIndex = 1;
+            Get<ComboBox>("comboBoxType").SelectedIndex = 1;
+            var list = Get<ComboBox>("comboBoxWindow");
+            var entry = list.Items.Cast<soldatec.TextAndValue>().Single(t => t.DisplayText == title);
+            list.SelectedItem = entry;
+            return entry;
+        }
+
+        /// <summary>Records at 5 frames a second with a one-second automatic stop and waits for the stop.</summary>
+        public void RecordOneSecond()
+        {
+            Get<NumericUpDown>("numDelay").Value = 1;
+            Get<NumericUpDown>("numericUpDownFPS").Value = 5;
+            Press("buttonStartCap");
+            Assert.Equal("停止录像", Get<Button>("buttonStartCap").Text);
+            Assert.True(UI.PumpUntil(() => Get<Button>("buttonStartCap").Text == "录像"));
+        }
 
         public void Dispose()
         {

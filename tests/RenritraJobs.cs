@@ -10,20 +10,6 @@ namespace Tests
     /// <summary>One test for each of renritra's jobs, run from its start.</summary>
     public class RenritraJobs
     {
-        static Image[] Recorded(Renritra app)
-        {
-            return app.Get<Image[]>("motoimage").Skip(61).TakeWhile(i => i != null).ToArray();
-        }
-
-        static void RecordOneSecond(Renritra app)
-        {
-            app.Get<NumericUpDown>("numDelay").Value = 1;
-            app.Get<NumericUpDown>("numericUpDownFPS").Value = 5;
-            app.Press("buttonStartCap");
-            Assert.Equal("停止录像", app.Get<Button>("buttonStartCap").Text);
-            Assert.True(UI.PumpUntil(() => app.Get<Button>("buttonStartCap").Text == "录像"));
-        }
-
         [Fact]
         public void Start_OpensBothTabsAndTheHotkeysRecordAndPause()
         {
@@ -73,8 +59,8 @@ namespace Tests
                 under.Show();
                 fss.Activate();
                 UI.Pump(300);
-                RecordOneSecond(app);
-                Image[] frames = Recorded(app);
+                app.RecordOneSecond();
+                Image[] frames = app.Recorded;
                 Assert.Equal(6, frames.Length);
                 Assert.Equal(app.Get<PictureBox>("pic").Size, frames[0].Size);
                 Color c = ((Bitmap)frames[3]).GetPixel(20, 20);
@@ -92,12 +78,8 @@ namespace Tests
                 app.Form.Location = new Point(0, 0);
                 target.Show();
                 UI.Pump(300);
-                app.Get<TabControl>("tabControlMain").SelectedIndex = 1;
-                app.Get<ComboBox>("comboBoxType").SelectedIndex = 1;
+                var entry = app.ChooseWindow("record-me");
                 Assert.Equal(1, app.Get<TabControl>("tabControlStep2").SelectedIndex);
-                var list = app.Get<ComboBox>("comboBoxWindow");
-                var entry = list.Items.Cast<soldatec.TextAndValue>().Single(t => t.DisplayText == "record-me");
-                list.SelectedItem = entry;
                 Assert.Equal(int.Parse(entry.RealValue), UI.Get<int>(app.Form, "handle"));
 
                 app.Get<NumericUpDown>("numDelay").Value = 1;
@@ -105,10 +87,10 @@ namespace Tests
                 app.Press("buttonStartCap");
                 app.Form.Activate();
                 UI.Pump(700);
-                Assert.Empty(Recorded(app));
+                Assert.Empty(app.Recorded);
                 target.Activate();
                 Assert.True(UI.PumpUntil(() => app.Get<Button>("buttonStartCap").Text == "录像"));
-                Image[] frames = Recorded(app);
+                Image[] frames = app.Recorded;
                 Assert.Equal(6, frames.Length);
                 Color c = ((Bitmap)frames[2]).GetPixel(frames[2].Width / 2, frames[2].Height / 2);
                 Assert.True(c.R > 200 && c.G < 60, c.ToString());
@@ -123,10 +105,7 @@ namespace Tests
             {
                 target.Show();
                 UI.Pump(300);
-                app.Get<TabControl>("tabControlMain").SelectedIndex = 1;
-                app.Get<ComboBox>("comboBoxType").SelectedIndex = 1;
-                var list = app.Get<ComboBox>("comboBoxWindow");
-                list.SelectedItem = list.Items.Cast<soldatec.TextAndValue>().Single(t => t.DisplayText == "pointer-here");
+                app.ChooseWindow("pointer-here");
                 app.Get<ComboBox>("comboBoxType").SelectedIndex = 2;
                 Assert.Equal(2, app.Get<TabControl>("tabControlStep2").SelectedIndex);
                 app.Get<NumericUpDown>("numericUpDownWidth").Value = 120;
@@ -134,8 +113,8 @@ namespace Tests
                 Process.Start("xdotool", "mousemove 640 500").WaitForExit();
                 target.Activate();
                 UI.Pump(200);
-                RecordOneSecond(app);
-                Image[] frames = Recorded(app);
+                app.RecordOneSecond();
+                Image[] frames = app.Recorded;
                 Assert.Equal(6, frames.Length);
                 Assert.All(frames, f => Assert.Equal(new Size(120, 90), f.Size));
             }
@@ -152,12 +131,12 @@ namespace Tests
                 UI.Pump(500);
                 app.Press("buttonPause");
                 Assert.Equal("继续", app.Get<ToolStripMenuItem>("M3").Text);
-                int held = Recorded(app).Length;
+                int held = app.Recorded.Length;
                 UI.Pump(700);
-                Assert.Equal(held, Recorded(app).Length);
+                Assert.Equal(held, app.Recorded.Length);
                 app.Press("M3");
                 Assert.True(UI.PumpUntil(() => app.Get<Button>("buttonStartCap").Text == "录像"));
-                Assert.Equal(6, Recorded(app).Length);
+                Assert.Equal(6, app.Recorded.Length);
             }
         }
 
@@ -166,12 +145,12 @@ namespace Tests
         {
             using (var app = new Renritra())
             {
-                RecordOneSecond(app);
+                app.RecordOneSecond();
                 app.Get<NumericUpDown>("numQxd").Value = 50;
                 app.Press("M4");
                 var f2 = app.Get<Form>("f2");
                 Assert.True(f2.Visible);
-                Image first = Recorded(app)[0];
+                Image first = app.Recorded[0];
                 Assert.Equal((int)(first.Width * 0.5f) + 70, f2.Width);
                 var pics = app.Get<PictureBox>("pics");
                 Assert.True(UI.PumpUntil(() => pics.Image != null && pics.Image != first, 3000));
@@ -186,8 +165,8 @@ namespace Tests
             string saved = UI.TempFile("renritra.gif");
             using (var app = new Renritra())
             {
-                RecordOneSecond(app);
-                Size size = Recorded(app)[0].Size;
+                app.RecordOneSecond();
+                Size size = app.Recorded[0].Size;
                 app.Get<NumericUpDown>("numQxd").Value = 50;
                 app.Get<SaveFileDialog>("saveFileDialog1").FileName = saved;
                 app.Get<System.ComponentModel.BackgroundWorker>("backgroundWorkerSave").RunWorkerAsync();
