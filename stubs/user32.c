@@ -4,7 +4,7 @@
  * libuser32.so in the program's folder. Every answer comes from the X server.
  * Window handles are X window ids. Top-level windows are the children of the root window or,
  * under a reparenting window manager, the client windows in its frames (they have WM_STATE).
- * Build: gcc -shared -fPIC -o libuser32.so user32.c -lX11 -lXext -lpthread
+ * Build: gcc -shared -fPIC -Wl,-z,nodelete -o libuser32.so user32.c -lX11 -lXext -lpthread
  */
 #include <X11/Xlib.h>
 #include <X11/Xutil.h>
