@@ -252,18 +252,19 @@ namespace Tests
                 Assert.Same(second, app.Frames[1]);
                 Assert.Equal(3, list.Items.Count);
 
-                app.Get<NumericUpDown>("numericUpDownFPS2").Value = 7;
-                Assert.Equal(7, UI.Get<int>(app.Form, "workFps"));
-                app.Get<NumericUpDown>("numQxd").Value = 50;
-                Assert.Equal(new Size(60, 45), app.Get<PictureBox>("picEdit").Size);
-
                 list.Items[0].Selected = true;
                 UI.Pump(50);
                 app.Press("buttonCopy");
                 list.Items[1].Selected = true;
                 UI.Pump(50);
                 app.Press("buttonPaste");
-                Assert.Equal(Color.Red.ToArgb(), ((Bitmap)app.Frames[1]).GetPixel(30, 30).ToArgb());
+                foreach (Point p in new[] { new Point(0, 0), new Point(60, 45), new Point(119, 89) })
+                    Assert.Equal(Color.Red.ToArgb(), ((Bitmap)app.Frames[1]).GetPixel(p.X, p.Y).ToArgb());
+
+                app.Get<NumericUpDown>("numericUpDownFPS2").Value = 7;
+                Assert.Equal(7, UI.Get<int>(app.Form, "workFps"));
+                app.Get<NumericUpDown>("numQxd").Value = 50;
+                Assert.Equal(new Size(60, 45), app.Get<PictureBox>("picEdit").Size);
             }
         }
 
@@ -363,9 +364,17 @@ namespace Tests
 
                 app.Press("buttonDrawline");
                 var frame = (Bitmap)app.Frames[0];
-                Assert.Equal(Color.Lime.ToArgb(), frame.GetPixel(20, 60).ToArgb());
-                Assert.Equal(Color.Lime.ToArgb(), frame.GetPixel(50, 90).ToArgb());
-                Assert.NotEqual(Color.Lime.ToArgb(), frame.GetPixel(50, 60).ToArgb());
+                var view = app.Get<PictureBox>("picEdit");
+                Assert.Equal(frame.Size, view.Size);
+                // The frame pixel shown on screen where a pixel of the layer is.
+                Func<int, int, Color> shownUnder = (x, y) =>
+                {
+                    Point p = view.PointToClient(layer.PointToScreen(new Point(x, y)));
+                    return frame.GetPixel(p.X, p.Y);
+                };
+                Assert.Equal(Color.Lime.ToArgb(), shownUnder(20, 60).ToArgb());
+                Assert.Equal(Color.Lime.ToArgb(), shownUnder(50, 90).ToArgb());
+                Assert.NotEqual(Color.Lime.ToArgb(), shownUnder(50, 60).ToArgb());
                 Assert.Equal(0, ((Bitmap)layer.Image).GetPixel(20, 60).A);
             }
         }

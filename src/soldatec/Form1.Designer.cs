@@ -838,7 +838,7 @@ namespace soldatec
             // picEdit
             // 
             this.picEdit.ContextMenuStrip = this.contextMenuStripDR;
-            this.picEdit.Location = new System.Drawing.Point(10, 10);
+            this.picEdit.Location = new System.Drawing.Point(0, 0);
             this.picEdit.Name = "picEdit";
             this.picEdit.Size = new System.Drawing.Size(300, 250);
             this.picEdit.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
