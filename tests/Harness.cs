@@ -171,6 +171,82 @@ namespace Tests
         }
     }
 
+    /// <summary>
+    /// Starts of a program as built, one after another for one new user. Each start runs the
+    /// program's Main in an application domain of its own, with the program's exe.config in force
+    /// (the test runner's config is not the program's), so settings are read and saved as the
+    /// program does it.
+    /// </summary>
+    sealed class Starts : IDisposable
+    {
+        readonly string exe;
+        readonly string dataHome = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
+
+        public Starts(string exe)
+        {
+            this.exe = exe;
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", UI.TempFile("home-" + Guid.NewGuid().ToString("N")));
+        }
+
+        /// <summary>Starts the program, runs steps on its UI thread once its main window shows, and returns what they noted.</summary>
+        public string Start(CrossAppDomainDelegate steps)
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            var domain = AppDomain.CreateDomain(exe, null, new AppDomainSetup { ApplicationBase = dir, ConfigurationFile = Path.Combine(dir, exe + ".config") });
+            try
+            {
+                domain.SetData("exe", Path.Combine(dir, exe));
+                domain.SetData("steps", steps);
+                domain.DoCallBack(RunMain);
+                return (string)domain.GetData("noted");
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+            }
+        }
+
+        /// <summary>Runs Main on this thread; the steps run once its message loop first idles, then the main window closes.</summary>
+        static void RunMain()
+        {
+            var steps = (CrossAppDomainDelegate)AppDomain.CurrentDomain.GetData("steps");
+            EventHandler idle = null;
+            idle = (sender, e) =>
+            {
+                Application.Idle -= idle;
+                Form main = MainForm;
+                try
+                {
+                    steps();
+                }
+                catch (Exception ex)
+                {
+                    Note(ex.ToString());
+                }
+                main.Close();
+            };
+            Application.Idle += idle;
+            AppDomain.CurrentDomain.ExecuteAssembly((string)AppDomain.CurrentDomain.GetData("exe"));
+        }
+
+        /// <summary>In a start: the program's main window.</summary>
+        public static Form MainForm
+        {
+            get { return Application.OpenForms[0]; }
+        }
+
+        /// <summary>In a start: hands values back to the test.</summary>
+        public static void Note(params object[] values)
+        {
+            AppDomain.CurrentDomain.SetData("noted", string.Join("|", values));
+        }
+
+        public void Dispose()
+        {
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", dataHome);
+        }
+    }
+
     sealed class Renritra : IDisposable
     {
         public readonly renritra.Form1 Form;

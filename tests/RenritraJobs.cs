@@ -183,21 +183,38 @@ namespace Tests
         }
 
         [Fact]
-        public void FreeEdition_OpensTheUpgradeWindowAndRestoresTheCaption()
+        public void FreeEdition_RestoresTheCaptionAndTheNextStartReadsTheCodeTypedInTheUpgradeWindow()
         {
-            using (var app = new Renritra())
+            using (var starts = new Starts("renritra.exe"))
             {
-                var title = app.Get<TextBox>("textBoxTitle");
-                title.Text = "mine";
-                Assert.Equal("动图专家-福州闻道出品", title.Text);
-                Assert.Contains(Application.OpenForms.Cast<Form>(), f => f is soldatec.Form4 && f.Visible);
-                foreach (var f in Application.OpenForms.OfType<soldatec.Form4>().ToList())
-                    f.Dispose();
-                app.Press("button1");
-                Assert.Contains(Application.OpenForms.Cast<Form>(), f => f is soldatec.Form4 && f.Visible);
-                foreach (var f in Application.OpenForms.OfType<soldatec.Form4>().ToList())
-                    f.Dispose();
+                Assert.Equal("动图专家-福州闻道出品|True|False", starts.Start(TypeACodeAndExit));
+                Assert.Equal("typed-in-renritra|renritra1.1|0", starts.Start(StartAgain));
             }
+        }
+
+        static void TypeACodeAndExit()
+        {
+            var form = Starts.MainForm;
+            UI.Pump(200);
+            var title = UI.Get<TextBox>(form, "textBoxTitle");
+            title.Text = "mine";
+            foreach (var f in Application.OpenForms.OfType<soldatec.Form4>().ToList())
+                f.Dispose();
+            UI.Press(form, "button1");
+            var upgrade = Application.OpenForms.OfType<soldatec.Form4>().Single();
+            bool opened = upgrade.Visible;
+            upgrade.Controls.OfType<TextBox>().Single(t => !t.ReadOnly).Text = "typed-in-renritra";
+            using (new UI.Modals(DialogResult.OK))
+                upgrade.Controls.OfType<Button>().Single().PerformClick();
+            Starts.Note(title.Text, opened, upgrade.Visible);
+        }
+
+        static void StartAgain()
+        {
+            var form = Starts.MainForm;
+            var settings = (System.Configuration.ApplicationSettingsBase)typeof(renritra.Form1).Assembly
+                .GetType("renritra.Properties.Settings").GetProperty("Default").GetValue(null);
+            Starts.Note(settings["ccpu"], form.Text, UI.Get<int>(form, "softpb"));
         }
 
         [Fact]

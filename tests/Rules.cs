@@ -131,23 +131,6 @@ namespace Tests
         }
 
         [Fact]
-        public void Soldatec_ACodeThatIsNotThisMachinesLeavesTheNextStartUnregistered()
-        {
-            using (var app = new Soldatec())
-            {
-                Soldatec.Settings["ccpu"] = "QUJDREVGR0g=";
-                Soldatec.Settings.Save();
-                var next = new soldatec.Form1();
-                next.Show();
-                UI.Pump(200);
-                Assert.Equal("闻道动图", next.Text);
-                Assert.Equal(0, UI.Get<int>(next, "softpb"));
-                next.Close();
-                next.Dispose();
-            }
-        }
-
-        [Fact]
         public void Soldatec_PreviewAndSaveWithNoFramesOnlyTellTheUser()
         {
             using (var app = new Soldatec())

@@ -380,33 +380,45 @@ namespace Tests
         }
 
         [Fact]
-        public void Registration_FreeEditionKeepsTheCaptionAndStoresTheCodeForTheNextStart()
+        public void Registration_FreeEditionKeepsTheCaptionAndTheNextStartReadsTheStoredCode()
         {
-            using (var app = new Soldatec())
+            using (var starts = new Starts("soldatec.exe"))
             {
-                var title = app.Get<TextBox>("textBoxTitle");
-                var f4 = app.Get<Form>("f4");
-                title.Text = "my caption";
-                Assert.Equal("闻道Gif动图", title.Text);
-                Assert.True(f4.Visible);
-                Assert.False(app.Form.Visible);
-
-                var code = f4.Controls.OfType<TextBox>().Single(t => !t.ReadOnly);
-                var ok = f4.Controls.OfType<Button>().Single();
-                using (var modals = new UI.Modals(DialogResult.OK))
-                {
-                    ok.PerformClick();
-                    Assert.Equal(new[] { "注册提示" }, modals.Seen);
-                    Assert.True(f4.Visible);
-                    code.Text = "not-a-code";
-                    ok.PerformClick();
-                }
-                Assert.False(f4.Visible);
-                Assert.True(app.Form.Visible);
-                Assert.Equal("not-a-code", Soldatec.Settings["ccpu"]);
-                app.Press("buttonDelreg");
-                Assert.Equal("0", Soldatec.Settings["ccpu"]);
+                Assert.Equal("闻道Gif动图|True|False|注册提示|False|True", starts.Start(TypeACodeAndExit));
+                Assert.Equal("not-a-code|闻道动图|0|0", starts.Start(StartAgainAndDeleteTheCode));
             }
+        }
+
+        static void TypeACodeAndExit()
+        {
+            var form = Starts.MainForm;
+            UI.Pump(200);
+            var title = UI.Get<TextBox>(form, "textBoxTitle");
+            var f4 = UI.Get<Form>(form, "f4");
+            title.Text = "my caption";
+            bool asked = f4.Visible, mainShown = form.Visible;
+            var code = f4.Controls.OfType<TextBox>().Single(t => !t.ReadOnly);
+            var ok = f4.Controls.OfType<Button>().Single();
+            string refused;
+            using (var modals = new UI.Modals(DialogResult.OK))
+            {
+                ok.PerformClick();
+                refused = string.Join(",", modals.Seen);
+                code.Text = "not-a-code";
+                ok.PerformClick();
+            }
+            Starts.Note(title.Text, asked, mainShown, refused, f4.Visible, form.Visible);
+        }
+
+        static void StartAgainAndDeleteTheCode()
+        {
+            var form = Starts.MainForm;
+            UI.Pump(200);
+            object stored = Soldatec.Settings["ccpu"];
+            string text = form.Text;
+            int edition = UI.Get<int>(form, "softpb");
+            UI.Press(form, "buttonDelreg");
+            Starts.Note(stored, text, edition, Soldatec.Settings["ccpu"]);
         }
 
         [Fact]

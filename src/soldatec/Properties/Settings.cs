@@ -1,6 +1,6 @@
 namespace soldatec.Properties
 {
-    /// <summary>User settings read and saved by Form1 and Form4; the defaults are also in App.config.</summary>
+    /// <summary>User settings read and saved by Form1 and Form4.</summary>
     internal sealed partial class Settings : System.Configuration.ApplicationSettingsBase
     {
         private static Settings defaultInstance = ((Settings)(System.Configuration.ApplicationSettingsBase.Synchronized(new Settings())));
