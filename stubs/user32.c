@@ -413,6 +413,7 @@ int SetLayeredWindowAttributes(void *hwnd, unsigned int key, unsigned char alpha
     Window w = (Window)hwnd, root, parent = 0, *children, target;
     unsigned int n;
     XWindowAttributes a;
+    XSetWindowAttributes keep;
     XImage *image;
     Region region;
     XRectangle run;
@@ -429,6 +430,10 @@ int SetLayeredWindowAttributes(void *hwnd, unsigned int key, unsigned char alpha
         if (children)
             XFree(children);
         target = (parent && parent != root) ? parent : w;
+        /* As on Windows, a layered window is drawn in full off screen: the server keeps its
+         * contents (backing store), so the key is read from its own pixels where it is covered. */
+        keep.backing_store = Always;
+        XChangeWindowAttributes(dpy, target, CWBackingStore, &keep);
         XShapeCombineMask(dpy, target, ShapeBounding, 0, 0, None, ShapeSet);
         ok = !(flags & 1);
         if ((flags & 1) && XGetWindowAttributes(dpy, target, &a) && !xerror && a.map_state == IsViewable) {

@@ -72,6 +72,33 @@ namespace Tests
             return true;
         }
 
+        /// <summary>Pumps until the screen shows the colour at a point: a window shown, painted and in front there.</summary>
+        public static bool ScreenShows(Point at, Color color, int ms = 10000)
+        {
+            using (var shot = new Bitmap(1, 1))
+            using (var g = Graphics.FromImage(shot))
+                return PumpUntil(() =>
+                {
+                    g.CopyFromScreen(at, Point.Empty, new Size(1, 1));
+                    return shot.GetPixel(0, 0).ToArgb() == color.ToArgb();
+                }, ms);
+        }
+
+        /// <summary>Shows a window and waits until it is painted and in front: its centre shows its colour.</summary>
+        public static void ShowPainted(Form form)
+        {
+            form.Show();
+            Rectangle client = form.RectangleToScreen(form.ClientRectangle);
+            Assert.True(ScreenShows(new Point(client.X + client.Width / 2, client.Y + client.Height / 2), form.BackColor), form.Text + " not shown");
+        }
+
+        /// <summary>Activates a window and waits until it has the focus.</summary>
+        public static void Activate(Form form)
+        {
+            form.Activate();
+            Assert.True(PumpUntil(() => Form.ActiveForm == form, 10000), form.Text + " not active");
+        }
+
         /// <summary>While it lives, every modal box (message box or file dialog) that opens is noted and answered.</summary>
         public sealed class Modals : IDisposable
         {

@@ -48,21 +48,24 @@ namespace Tests
         [Fact]
         public void Record_TheViewfinderAreaUnderTheKeptFrame()
         {
+            using (var under = new Form { BackColor = Color.Blue, FormBorderStyle = FormBorderStyle.None, StartPosition = FormStartPosition.Manual, ShowInTaskbar = false, Bounds = new Rectangle(100, 100, 1080, 824) })
             using (var app = new Renritra())
-            using (var under = new Form { BackColor = Color.Blue, FormBorderStyle = FormBorderStyle.None, StartPosition = FormStartPosition.Manual, ShowInTaskbar = false })
             {
-                app.Form.Location = new Point(0, 0);
-                app.Press("buttonSet");
-                var fss = app.Get<Form>("fss");
-                UI.Pump(300);
-                under.Bounds = fss.Bounds;
                 under.Show();
-                fss.Activate();
-                UI.Pump(300);
+                Assert.True(UI.ScreenShows(new Point(110, 110), Color.Blue));
+                UI.Activate(app.Form);
+                app.Press("buttonSet");
+                var pic = app.Get<PictureBox>("pic");
+                Assert.True(app.Get<Form>("fss").Visible);
+                // The frame opens under the main window and stays covered until the user moves that aside.
+                UI.Pump(1500);
+                app.Form.Location = new Point(0, 0);
+                Rectangle area = pic.RectangleToScreen(pic.ClientRectangle);
+                Assert.True(UI.ScreenShows(new Point(area.X + area.Width / 2, area.Y + area.Height / 2), Color.Blue), "the frame is not see-through");
                 app.RecordOneSecond();
                 Image[] frames = app.Recorded;
                 Assert.Equal(6, frames.Length);
-                Assert.Equal(app.Get<PictureBox>("pic").Size, frames[0].Size);
+                Assert.Equal(pic.Size, frames[0].Size);
                 Color c = ((Bitmap)frames[3]).GetPixel(20, 20);
                 Assert.True(c.B > 200 && c.G < 60 && c.R < 60, c.ToString());
                 Assert.True(app.Get<Button>("buttonShow").Enabled);
@@ -76,16 +79,15 @@ namespace Tests
             using (var target = new Form { Text = "record-me", BackColor = Color.Red, StartPosition = FormStartPosition.Manual, Bounds = new Rectangle(600, 500, 240, 160) })
             {
                 app.Form.Location = new Point(0, 0);
-                target.Show();
-                UI.Pump(300);
+                UI.ShowPainted(target);
                 var entry = app.ChooseWindow("record-me");
                 Assert.Equal(1, app.Get<TabControl>("tabControlStep2").SelectedIndex);
                 Assert.Equal(int.Parse(entry.RealValue), UI.Get<int>(app.Form, "handle"));
 
                 app.Get<NumericUpDown>("numDelay").Value = 1;
                 app.Get<NumericUpDown>("numericUpDownFPS").Value = 5;
+                UI.Activate(app.Form);
                 app.Press("buttonStartCap");
-                app.Form.Activate();
                 UI.Pump(700);
                 Assert.Empty(app.Recorded);
                 target.Activate();
@@ -103,16 +105,15 @@ namespace Tests
             using (var app = new Renritra())
             using (var target = new Form { Text = "pointer-here", StartPosition = FormStartPosition.Manual, Bounds = new Rectangle(500, 400, 300, 200) })
             {
-                target.Show();
-                UI.Pump(300);
+                app.Form.Location = new Point(0, 0);
+                UI.ShowPainted(target);
                 app.ChooseWindow("pointer-here");
                 app.Get<ComboBox>("comboBoxType").SelectedIndex = 2;
                 Assert.Equal(2, app.Get<TabControl>("tabControlStep2").SelectedIndex);
                 app.Get<NumericUpDown>("numericUpDownWidth").Value = 120;
                 app.Get<NumericUpDown>("numericUpDownHeigth").Value = 90;
                 Process.Start("xdotool", "mousemove 640 500").WaitForExit();
-                target.Activate();
-                UI.Pump(200);
+                UI.Activate(target);
                 app.RecordOneSecond();
                 Image[] frames = app.Recorded;
                 Assert.Equal(6, frames.Length);

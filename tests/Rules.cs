@@ -150,15 +150,13 @@ namespace Tests
             using (var target = new Form { Text = "corner-window", StartPosition = FormStartPosition.Manual, Bounds = new Rectangle(900, 700, 300, 200) })
             {
                 app.Form.Location = new Point(0, 0);
-                target.Show();
-                UI.Pump(300);
+                UI.ShowPainted(target);
                 app.ChooseWindow("corner-window");
                 app.Get<ComboBox>("comboBoxType").SelectedIndex = 2;
                 app.Get<NumericUpDown>("numericUpDownWidth").Value = 120;
                 app.Get<NumericUpDown>("numericUpDownHeigth").Value = 90;
                 System.Diagnostics.Process.Start("xdotool", "mousemove 1275 1020").WaitForExit();
-                target.Activate();
-                UI.Pump(200);
+                UI.Activate(target);
                 app.RecordOneSecond();
                 Rectangle screen = Screen.PrimaryScreen.Bounds;
                 Assert.Equal(screen.Width - 120, UI.Get<int>(app.Form, "oldSourceX"));

@@ -82,11 +82,10 @@ namespace Tests
                 app.Get<NumericUpDown>("numDelay").Value = 1;
                 app.Get<NumericUpDown>("numericUpDownFPS").Value = 5;
                 app.Press("buttonSet");
-                UI.Pump(300);
                 var fss = app.Get<Form>("fss");
-                under.Bounds = fss.Bounds;
+                under.Bounds = Rectangle.Inflate(fss.Bounds, 20, 20);
                 under.Show();
-                UI.Pump(300);
+                Assert.True(UI.ScreenShows(new Point(under.Left + 10, under.Top + 10), Color.Blue));
 
                 app.Press("buttonStartCap");
                 Assert.Equal("停止录像", app.Get<Button>("buttonStartCap").Text);

@@ -44,6 +44,13 @@ namespace soldatec
             }
         }
 
+        /// <summary>Windows makes the window layered when its handle is made, before it is first shown.</summary>
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            SetLayeredWindowAttributes(Handle, ColorTranslator.ToWin32(TransparencyKey), 255, 0);
+        }
+
         protected override void OnVisibleChanged(EventArgs e)
         {
             base.OnVisibleChanged(e);
