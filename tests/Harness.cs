@@ -72,6 +72,13 @@ namespace Tests
             return true;
         }
 
+        /// <summary>A program's user settings (its Properties.Settings.Default).</summary>
+        public static System.Configuration.ApplicationSettingsBase SettingsOf(Assembly program)
+        {
+            return (System.Configuration.ApplicationSettingsBase)program
+                .GetType(program.GetName().Name + ".Properties.Settings").GetProperty("Default").GetValue(null);
+        }
+
         /// <summary>Pumps until the screen shows the colour at a point: a window shown, painted and in front there.</summary>
         public static bool ScreenShows(Point at, Color color, int ms = 10000)
         {
@@ -145,14 +152,10 @@ namespace Tests
     {
         public readonly soldatec.Form1 Form;
 
-        /// <summary>soldatec's user settings (Properties.Settings.Default).</summary>
+        /// <summary>soldatec's user settings.</summary>
         public static System.Configuration.ApplicationSettingsBase Settings
         {
-            get
-            {
-                return (System.Configuration.ApplicationSettingsBase)typeof(soldatec.Form1).Assembly
-                    .GetType("soldatec.Properties.Settings").GetProperty("Default").GetValue(null);
-            }
+            get { return UI.SettingsOf(typeof(soldatec.Form1).Assembly); }
         }
 
         public Soldatec(params string[] args)

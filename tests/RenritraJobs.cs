@@ -213,9 +213,7 @@ namespace Tests
         static void StartAgain()
         {
             var form = Starts.MainForm;
-            var settings = (System.Configuration.ApplicationSettingsBase)typeof(renritra.Form1).Assembly
-                .GetType("renritra.Properties.Settings").GetProperty("Default").GetValue(null);
-            Starts.Note(settings["ccpu"], form.Text, UI.Get<int>(form, "softpb"));
+            Starts.Note(UI.SettingsOf(typeof(renritra.Form1).Assembly)["ccpu"], form.Text, UI.Get<int>(form, "softpb"));
         }
 
         [Fact]
