@@ -107,7 +107,7 @@ namespace Tests
             {
                 app.Form.Location = new Point(0, 0);
                 UI.ShowPainted(target);
-                app.ChooseWindow("pointer-here");
+                // No window is chosen first: this mode records whatever window is in front.
                 app.Get<ComboBox>("comboBoxType").SelectedIndex = 2;
                 Assert.Equal(2, app.Get<TabControl>("tabControlStep2").SelectedIndex);
                 app.Get<NumericUpDown>("numericUpDownWidth").Value = 120;
@@ -166,11 +166,19 @@ namespace Tests
             string saved = UI.TempFile("renritra.gif");
             using (var app = new Renritra())
             {
+                // Saving before any recording fails, and says so.
+                var worker = app.Get<System.ComponentModel.BackgroundWorker>("backgroundWorkerSave");
+                app.Get<SaveFileDialog>("saveFileDialog1").FileName = saved;
+                worker.RunWorkerAsync();
+                Assert.True(UI.PumpUntil(() => app.Get<ToolStripStatusLabel>("labelReady").Text.EndsWith(saved)));
+                Assert.Equal("未能生成文件：" + saved, app.Get<ToolStripStatusLabel>("labelReady").Text);
+                Assert.False(System.IO.File.Exists(saved));
+
                 app.RecordOneSecond();
                 Size size = app.Recorded[0].Size;
                 app.Get<NumericUpDown>("numQxd").Value = 50;
                 app.Get<SaveFileDialog>("saveFileDialog1").FileName = saved;
-                app.Get<System.ComponentModel.BackgroundWorker>("backgroundWorkerSave").RunWorkerAsync();
+                worker.RunWorkerAsync();
                 Assert.True(UI.PumpUntil(() => app.Get<ToolStripStatusLabel>("labelReady").Text == "已生成文件：" + saved));
                 Assert.Contains(saved, Clipboard.GetFileDropList().Cast<string>());
                 using (var gif = Gifs.Read(saved))

@@ -312,6 +312,7 @@ namespace renritra
                     }
                     Pen pen = new Pen(Color.Red, 5);
                     graph.DrawRectangle(pen, sourceX, sourceY, imgWidth, imgHeight);
+                    pen.Dispose();
                     forescreen = 1;
                 }
                 else
@@ -349,15 +350,15 @@ namespace renritra
                             }
 
                             Size des2 = new Size(imgWidth + w, imgHeight + h);
+                            graph?.Dispose();
+                            bitMap?.Dispose();
                             bitMap = new Bitmap(imgWidth + w, imgHeight + h, setPixelFormat);
                             graph = Graphics.FromImage(bitMap);
                             graph.CopyFromScreen(sX, sY, 0, 0, des2, CopyPixelOperation.SourceCopy);
                             if (checkBoxMouse.Checked)
                             {
-                                mousePox.X = mousePox.X - sourceX;
-                                mousePox.Y = mousePox.Y - sourceY;
                                 Rectangle mousebBox;
-                                mousebBox = new Rectangle(mousePox, Cursor.Size);
+                                mousebBox = new Rectangle(new Point(mousePox.X - sX, mousePox.Y - sY), Cursor.Size);
                                 
                                 Cursor.DrawStretched(graph, mousebBox);
                             }
@@ -385,7 +386,8 @@ namespace renritra
                 addtitle(graph);//生成水印
                 img = new Bitmap(bitMap, imgWidth, imgHeight);
             }
-
+            graph?.Dispose();
+            bitMap?.Dispose();
 
 
             posX = 0;
@@ -412,22 +414,26 @@ namespace renritra
                 // a shadow, so the caption is readable on any background.
                 Point ttp11 = new Point(imgWidth - 180 + 1, imgHeight - 20 + 1);
                 Point ttp12 = new Point(imgWidth - 180 + 2, imgHeight - 20 + 2);
-                Brush backBrush = new SolidBrush(Color.FromArgb(255, Color.Black));
-                Brush backBrush2 = new SolidBrush(Color.FromArgb(255, Color.Black));
-                graph.DrawString(textBoxTitle.Text, new Font("黑体", 12), backBrush, ttp11);
-                graph.DrawString(textBoxTitle.Text, new Font("黑体", 12), backBrush2, ttp12);
-                graph.DrawString(textBoxTitle.Text, new Font("黑体", 12), new SolidBrush(Color.White), titlePox);
+                using (Brush backBrush = new SolidBrush(Color.FromArgb(255, Color.Black)), backBrush2 = new SolidBrush(Color.FromArgb(255, Color.Black)), whiteBrush = new SolidBrush(Color.White))
+                using (Font font = new Font("黑体", 12))
+                {
+                    graph.DrawString(textBoxTitle.Text, font, backBrush, ttp11);
+                    graph.DrawString(textBoxTitle.Text, font, backBrush2, ttp12);
+                    graph.DrawString(textBoxTitle.Text, font, whiteBrush, titlePox);
+                }
             }
             else
             {
                 Point titlePox = new Point(imgWidth - 380, imgHeight - 40);
                 Point ttp21 = new Point(imgWidth - 380 + 1, imgHeight - 40 + 1);
                 Point ttp22 = new Point(imgWidth - 380 + 2, imgHeight - 40 + 2);
-                Brush backBrush = new SolidBrush(Color.FromArgb(255, Color.Black));
-                Brush backBrush2 = new SolidBrush(Color.FromArgb(255, Color.Black));
-                graph.DrawString(textBoxTitle.Text, new Font("黑体", 24), backBrush, ttp21);
-                graph.DrawString(textBoxTitle.Text, new Font("黑体", 24), backBrush2, ttp22);
-                graph.DrawString(textBoxTitle.Text, new Font("黑体", 24), new SolidBrush(Color.White), titlePox);
+                using (Brush backBrush = new SolidBrush(Color.FromArgb(255, Color.Black)), backBrush2 = new SolidBrush(Color.FromArgb(255, Color.Black)), whiteBrush = new SolidBrush(Color.White))
+                using (Font font = new Font("黑体", 24))
+                {
+                    graph.DrawString(textBoxTitle.Text, font, backBrush, ttp21);
+                    graph.DrawString(textBoxTitle.Text, font, backBrush2, ttp22);
+                    graph.DrawString(textBoxTitle.Text, font, whiteBrush, titlePox);
+                }
             }
         }
         #endregion
@@ -535,7 +541,7 @@ namespace renritra
             string windowValue = comboBoxWindow.SelectedValue.ToString();
             handle = int.Parse(windowValue);
             GetWindowRect(handle, ref windowRect);
-            label3.Text = "您选择的窗体宽：" + windowRect.Width + "像素，高：" + windowRect.Height + "像素。";
+            label3.Text = "您选择的窗体宽：" + (windowRect.Width - windowRect.Left) + "像素，高：" + (windowRect.Height - windowRect.Top) + "像素。";
         }
 
         private void getWindowsList(object sender, EventArgs e)
@@ -543,9 +549,11 @@ namespace renritra
             // Report appends to windowsList, so a new list is needed for each enumeration.
             windowsList = new ArrayList();
             EnumWindows(new CallBack(Report), 0);
-            comboBoxWindow.DataSource = windowsList;
+            // The members are set first: setting DataSource selects the first window and raises
+            // SelectedIndexChanged, which reads SelectedValue as the handle.
             comboBoxWindow.DisplayMember = "DisplayText";
             comboBoxWindow.ValueMember = "RealValue";
+            comboBoxWindow.DataSource = windowsList;
         }
 
         /// <summary>
@@ -562,8 +570,9 @@ namespace renritra
                 return;
             }
             int foreGroundWindow = GetForegroundWindow();
-            // In the window and follow-mouse modes, frames are taken only while the window in
-            // handle is in the foreground. Other ticks produce nothing and only advance timerNum.
+            // In the window mode, frames are taken only while the window in handle is in the
+            // foreground. Other ticks produce nothing and only advance timerNum. The follow-mouse
+            // mode records whatever is in front and shows an overview when that changes.
             if (comboBoxType.SelectedIndex == 1 && handle == foreGroundWindow)
             {
                 captureTag();
@@ -572,7 +581,7 @@ namespace renritra
             {
                 captureTag();
             }
-            if (comboBoxType.SelectedIndex == 2 && handle == foreGroundWindow)
+            if (comboBoxType.SelectedIndex == 2)
             {
                 captureTag();
             }
@@ -1958,6 +1967,8 @@ namespace renritra
                 graph.DrawImage(motoimage[n], new Rectangle(0, 0, wdb, hdb), new Rectangle(0, 0, motoimage[n].Width, motoimage[n].Height), GraphicsUnit.Pixel);
 
                 e1.AddFrame(bitMap);//每一帧
+                graph.Dispose();
+                bitMap.Dispose();
 
                 // The result is a percentage of the frames recorded. With 31 frames, tagCode is 92
                 // and the divisor is 32, so frame 61 reports 3.
@@ -1969,7 +1980,7 @@ namespace renritra
 
             }
 
-            e1.Finish();//结束
+            e.Result = e1.Finish();//结束
         }
 
         int processRate;
@@ -1986,6 +1997,12 @@ namespace renritra
 
             //保存文件
             string saveFilename = saveFileDialog1.FileName;
+            // A save that threw, or wrote no frame, is reported and goes no further.
+            if (e.Error != null || !(bool)e.Result)
+            {
+                labelReady.Text = "未能生成文件：" + saveFilename;
+                return;
+            }
             try
             {
                 // If the viewer cannot be started, the exception is swallowed so that the
@@ -2048,6 +2065,10 @@ namespace renritra
 
         private void buttonTitle_Click(object sender, EventArgs e)
         {
+            if (backgroundWorkerSave.IsBusy)
+            {
+                return;
+            }
             progressBar1.Value = 0;
             progressBar1.Visible = true;
             label14.Visible = true;
