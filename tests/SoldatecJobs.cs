@@ -264,6 +264,14 @@ namespace Tests
                 Assert.Equal(7, UI.Get<int>(app.Form, "workFps"));
                 app.Get<NumericUpDown>("numQxd").Value = 50;
                 Assert.Equal(new Size(60, 45), app.Get<PictureBox>("picEdit").Size);
+                // With the view smaller than the frames, a new frame and a paste still cover the whole frame.
+                app.Get<Button>("buttonNewBC").BackColor = Color.Blue;
+                app.Press("button2");
+                UI.Pump(50);
+                Assert.Equal(new Size(120, 90), app.Frames[3].Size);
+                Assert.Equal(Color.Blue.ToArgb(), ((Bitmap)app.Frames[3]).GetPixel(119, 89).ToArgb());
+                app.Press("buttonPaste");
+                Assert.Equal(Color.Red.ToArgb(), ((Bitmap)app.Frames[3]).GetPixel(119, 89).ToArgb());
             }
         }
 

@@ -429,6 +429,8 @@ namespace soldatec
               e1.SetTransparent(color);   
 
                 e1.AddFrame(img2);
+                g2.Dispose();
+                img2.Dispose();
 
                 // Progress is taken before the frame counts as done, so it peaks below 100. With
                 // 10 frames the last value is 90.
@@ -440,7 +442,7 @@ namespace soldatec
                 BeginInvoke(invoker);
             }
 
-            e1.Finish();
+            e.Result = e1.Finish();
         }
 
         private void processbar()
@@ -455,6 +457,12 @@ namespace soldatec
             this.progressBar2.Visible = false;
             this.label29.Visible = false;
             string fileName = saveFileDialog1.FileName;
+            // A save that threw, or wrote no frame, is reported and goes no further.
+            if (e.Error != null || !(bool)e.Result)
+            {
+                labelReady.Text = "未能生成文件：" + fileName;
+                return;
+            }
 
            try
             {
@@ -518,7 +526,10 @@ namespace soldatec
             // The brand text sits at a fixed 200 pixels from the right and 25 from the bottom, so
             // very small frames push it off the left or top.
             Point point31 = new Point(imgWidth - 200, imgHeight - 25);
-            g5.DrawString("闻道动图", new Font("宋体", 15), Brushes.Red, point31);
+            using (Font brandFont = new Font("宋体", 15))
+                g5.DrawString("闻道动图", brandFont, Brushes.Red, point31);
+            fontEdit.Dispose();
+            g5.Dispose();
 
             img = imgEditT2;
 
@@ -977,11 +988,15 @@ namespace soldatec
                     Brush brush2 = new SolidBrush(System.Drawing.Color.FromArgb(100, this.buttoncolor.BackColor));
                     g.DrawString(labelwz.Text, f, brush1, p1);       //描边
                     g.DrawString(labelwz.Text, f, brush2, p2);       //描边
+                    brush1.Dispose();
+                    brush2.Dispose();
                 }
                 // Alpha is 255 minus the slider, so slider 0 draws fully opaque text.
                 Brush brush = new SolidBrush(System.Drawing.Color.FromArgb(255 - trackBarZtm.Value, this.buttonFontColor.BackColor));
                 g.DrawString(labelwz.Text, f, brush, p);
                 g.Dispose();
+                brush.Dispose();
+                f.Dispose();
 
                 // The thumbnail for that frame is rebuilt so the list shows the drawn text.
                 this.refreshListViewW(listView1.CheckedItems[i].Index);

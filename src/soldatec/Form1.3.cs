@@ -94,7 +94,7 @@ namespace soldatec
                 // The overlay is made a child of picEdit and given its size, so strokes land over
                 // the displayed frame.
                 picEdit.Controls.Add(pictureBoxdraw);
-                pictureBoxdraw.Location = picEdit.Location;
+                pictureBoxdraw.Location = new Point(0, 0);
                 pictureBoxdraw.Width = picEdit.Width;
                 pictureBoxdraw.Height = picEdit.Height;
                 pictureBoxdraw.Visible = true;
@@ -132,6 +132,7 @@ namespace soldatec
                     pictureBoxT.Visible = true;
                     // Image.FromFile throws for files that are not images, and the catch reports
                     // that to the user.
+                    pictureBoxT.Image?.Dispose();
                     pictureBoxT.Image = Image.FromFile(openFileDialog1.FileName);
                     pb.SelectControl(pictureBoxT, e);
                 }
@@ -276,6 +277,7 @@ namespace soldatec
             {
                 // Freehand mode draws straight into the overlay bitmap on every move. Each segment
                 // then starts where the last one ended, so the short lines join into one stroke.
+                g.Dispose();
                 g = Graphics.FromImage(pictureBoxdraw.Image);
                 g.DrawLine(p, drawstartp, e.Location);
                 drawstartp = e.Location;
@@ -507,7 +509,7 @@ namespace soldatec
                     labelwz.Visible = false;
                     pictureBoxT.Visible = false;
                     picEdit.Controls.Add(pictureBoxdraw);
-                    pictureBoxdraw.Location = picEdit.Location;
+                    pictureBoxdraw.Location = new Point(0, 0);
                     pictureBoxdraw.Width = picEdit.Width;
                     pictureBoxdraw.Height = picEdit.Height;
                     pictureBoxdraw.Visible = true;
@@ -600,7 +602,7 @@ namespace soldatec
         private void button2_Click(object sender, EventArgs e)//微语言添加新帧
         {
 
-            Image nimg = new Bitmap(picEdit.Image.Width, picEdit.Height);
+            Image nimg = new Bitmap(picEdit.Image.Width, picEdit.Image.Height);
             Graphics gr = Graphics.FromImage(nimg);
             Rectangle newr = new Rectangle(0, 0, picEdit.Image.Width, picEdit.Image.Height);
             SolidBrush br = new SolidBrush(buttonNewBC.BackColor);
@@ -633,10 +635,10 @@ namespace soldatec
         private void buttonPaste_Click(object sender, EventArgs e)
         {
             if (Clipboard.GetImage() == null) return;
-            // The clipboard image is stretched over the displayed frame and changes that motoimage
-            // frame directly. The thumbnail is refreshed afterwards.
+            // The clipboard image is stretched over the whole displayed frame and changes that
+            // motoimage frame directly. The thumbnail is refreshed afterwards.
             Graphics ge = Graphics.FromImage(picEdit.Image);
-            Rectangle newrec = new Rectangle(picEdit.Location, picEdit.Size);
+            Rectangle newrec = new Rectangle(0, 0, picEdit.Image.Width, picEdit.Image.Height);
             ge.DrawImage(Clipboard.GetImage(), newrec, new Rectangle(0, 0, Clipboard.GetImage().Width, Clipboard.GetImage().Height), GraphicsUnit.Pixel);
             ge.Dispose();
             picEdit.Refresh();

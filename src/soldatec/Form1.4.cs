@@ -41,8 +41,8 @@ namespace soldatec
 		}
 
 		/// <summary>
-		/// Runs on the worker thread, so progress bar updates are queued to the UI thread with
-		/// BeginInvoke rather than set directly.
+		/// Runs on the worker thread, so progress bar updates are run on the UI thread with
+		/// Invoke rather than set directly. Invoke waits, so each update shows the value just set.
 		/// </summary>
 		private void backgroundWorkerRead_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
 		{
@@ -65,7 +65,7 @@ namespace soldatec
 				// For 4 frames this reports 12, 37, 62 and 87, so the bar never reaches 100 here.
 				processRateRead = (i * 100 + 50) / fnums;
 				invoker = new MethodInvoker(this.processbarR);
-				this.BeginInvoke(invoker);
+				this.Invoke(invoker);
 			}
 
 		}
@@ -85,6 +85,11 @@ namespace soldatec
 		{
 			progressBarRead.Value = 0;
 			groupBoxRead.Visible = false;
+			if (e.Error != null)
+			{
+				MessageBox.Show("您选择的文件不是Gif动画文件，导入失败。", "图像错误提示");
+				return;
+			}
 			button1_Click(this, new EventArgs());
         }
 
@@ -117,6 +122,7 @@ namespace soldatec
 		{
 			// Every resize replaces the drawing surface with a blank bitmap, so earlier drawing is
 			// lost.
+			imgedit?.Dispose();
 			imgedit = new Bitmap(pictureBoxdraw.Width, pictureBoxdraw.Height);
 			this.pictureBoxdraw.Image = imgedit;
 		}
@@ -183,7 +189,9 @@ namespace soldatec
 		{
 			// A slider value of 55 gives alpha 200. The result replaces the image, so the next
 			// scroll works on the already adjusted copy.
+			Image adjusted = pictureBoxT.Image;
 			pictureBoxT.Image = PTransparentAdjust((Bitmap)(pictureBoxT.Image), (255 - trackBarPtra.Value));
+			adjusted?.Dispose();
 		}
 
 		private void listView2_KeyDown(object sender, KeyEventArgs e)

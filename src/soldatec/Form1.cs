@@ -429,6 +429,8 @@ namespace soldatec
             // The frame is resampled to the imgWidth/imgHeight fields, not to the picCatch size
             // just copied. posX and posY are always 0.
             img = new Bitmap(bmp, imgWidth, imgHeight);
+            gh.Dispose();
+            bmp.Dispose();
             posX = 0;
             posY = 0;
             imgW = img.Width;
@@ -452,9 +454,15 @@ namespace soldatec
                 p2 = new Point(imgw - 158, imgh - 18);
                 b = new SolidBrush(Color.FromArgb(100, Color.Black));
                 b2 = new SolidBrush(Color.FromArgb(100, Color.Black));
-                graph.DrawString(textBoxTitle.Text, new Font("黑体", 12), b, p1);
-                graph.DrawString(textBoxTitle.Text, new Font("黑体", 12), b2, p2);
-                graph.DrawString(textBoxTitle.Text, new Font("黑体", 12), new SolidBrush(Color.White), p);
+                using (Brush white = new SolidBrush(Color.White))
+                using (Font font = new Font("黑体", 12))
+                {
+                    graph.DrawString(textBoxTitle.Text, font, b, p1);
+                    graph.DrawString(textBoxTitle.Text, font, b2, p2);
+                    graph.DrawString(textBoxTitle.Text, font, white, p);
+                }
+                b.Dispose();
+                b2.Dispose();
 
             }
             else
@@ -466,9 +474,15 @@ namespace soldatec
                 p2 = new Point(imgw - 358, imgh - 38);
                 b = new SolidBrush(Color.FromArgb(100, Color.Black));
                 b2 = new SolidBrush(Color.FromArgb(100, Color.Black));
-                graph.DrawString(textBoxTitle.Text, new Font("黑体", 24), b, p1);
-                graph.DrawString(textBoxTitle.Text, new Font("黑体", 24), b2, p2);
-                graph.DrawString(textBoxTitle.Text, new Font("黑体", 24), new SolidBrush(Color.White), p);
+                using (Brush white = new SolidBrush(Color.White))
+                using (Font font = new Font("黑体", 24))
+                {
+                    graph.DrawString(textBoxTitle.Text, font, b, p1);
+                    graph.DrawString(textBoxTitle.Text, font, b2, p2);
+                    graph.DrawString(textBoxTitle.Text, font, white, p);
+                }
+                b.Dispose();
+                b2.Dispose();
             }
         }
         public Form1()
@@ -585,7 +599,9 @@ namespace soldatec
         private void comboBoxWindow_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Reads the bounds of the window whose handle is in the handle field into windowRect.
+            // The call fills left, top, right and bottom, which are turned into a size.
             GetWindowRect(handle, ref windowRect);
+            windowRect = Rectangle.FromLTRB(windowRect.X, windowRect.Y, windowRect.Width, windowRect.Height);
         }
 
         /// <summary>

@@ -10,6 +10,7 @@ namespace soldatec
     {
         private IContainer components = null;
         private Image img;
+        private Image closeImg;
 
         public tranPictureBox()
         {
@@ -56,9 +57,10 @@ namespace soldatec
         {
             // Any mouse movement replaces the current image with the close button; leaving does
             // not restore the previous image.
-            this.img = Resources.close1;
+            this.img = this.closeImg ?? (this.closeImg = Resources.close1);
             base.Visible = false;
             base.Visible = true;
+            base.OnMouseMove(e);
         }
 
         protected override void OnPaint(PaintEventArgs pe)
@@ -91,6 +93,7 @@ namespace soldatec
             set
             {
                 this.img = value;
+                this.Invalidate();
             }
         }
     }
