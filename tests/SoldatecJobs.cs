@@ -166,8 +166,16 @@ namespace Tests
             {
                 app.Load(gif);
                 app.Edit();
+                // A file that cannot be written is reported as not made.
+                var worker = app.Get<System.ComponentModel.BackgroundWorker>("backgroundWorkerSave");
+                string unwritable = System.IO.Path.Combine(saved + ".missing", "saved.gif");
+                app.Get<SaveFileDialog>("saveFileDialog1").FileName = unwritable;
+                worker.RunWorkerAsync();
+                Assert.True(UI.PumpUntil(() => app.Get<ToolStripStatusLabel>("labelReady").Text.EndsWith(unwritable)));
+                Assert.Equal("未能生成文件：" + unwritable, app.Get<ToolStripStatusLabel>("labelReady").Text);
+
                 app.Get<SaveFileDialog>("saveFileDialog1").FileName = saved;
-                app.Get<System.ComponentModel.BackgroundWorker>("backgroundWorkerSave").RunWorkerAsync();
+                worker.RunWorkerAsync();
                 Assert.True(UI.PumpUntil(() => app.Get<Label>("label11").Text == "文件已存入剪贴板，可直接粘贴。"));
                 Assert.Contains(saved, Clipboard.GetFileDropList().Cast<string>());
             }
