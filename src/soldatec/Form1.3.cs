@@ -131,9 +131,10 @@ namespace soldatec
                     trackBarPtra.Value = 0;
                     pictureBoxT.Visible = true;
                     // Image.FromFile throws for files that are not images, and the catch reports
-                    // that to the user.
-                    pictureBoxT.Image?.Dispose();
+                    // that to the user. The previous picture is released only once the new one loaded.
+                    Image previous = pictureBoxT.Image;
                     pictureBoxT.Image = Image.FromFile(openFileDialog1.FileName);
+                    previous?.Dispose();
                     pb.SelectControl(pictureBoxT, e);
                 }
                 catch (Exception)

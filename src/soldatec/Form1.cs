@@ -461,8 +461,6 @@ namespace soldatec
                     graph.DrawString(textBoxTitle.Text, font, b2, p2);
                     graph.DrawString(textBoxTitle.Text, font, white, p);
                 }
-                b.Dispose();
-                b2.Dispose();
 
             }
             else
@@ -481,9 +479,9 @@ namespace soldatec
                     graph.DrawString(textBoxTitle.Text, font, b2, p2);
                     graph.DrawString(textBoxTitle.Text, font, white, p);
                 }
-                b.Dispose();
-                b2.Dispose();
             }
+            b.Dispose();
+            b2.Dispose();
         }
         public Form1()
         {
