@@ -95,8 +95,12 @@ namespace Tests
         public static void ShowPainted(Form form)
         {
             form.Show();
-            Rectangle client = form.RectangleToScreen(form.ClientRectangle);
-            Assert.True(ScreenShows(new Point(client.X + client.Width / 2, client.Y + client.Height / 2), form.BackColor), form.Text + " not shown");
+            // Its place is read on each pass: until the window manager has placed it, it reads as the screen's corner.
+            Assert.True(PumpUntil(() =>
+            {
+                Rectangle client = form.RectangleToScreen(form.ClientRectangle);
+                return ScreenShows(new Point(client.X + client.Width / 2, client.Y + client.Height / 2), form.BackColor, 0);
+            }, 10000), form.Text + " not shown");
         }
 
         /// <summary>Activates a window and waits until it has the focus.</summary>
@@ -135,6 +139,17 @@ namespace Tests
                 timer.Stop();
                 timer.Dispose();
             }
+        }
+
+        /// <summary>
+        /// Ends a test's windows. A window hidden before the window manager has mapped it is mapped
+        /// all the same, and stays on the screen over later tests; a destroyed one does not.
+        /// </summary>
+        public static void DestroyWindows(IEnumerable<Form> forms)
+        {
+            foreach (Form form in forms)
+                form.Dispose();
+            Pump(100);
         }
 
         public static string TempFile(string name)
@@ -193,11 +208,12 @@ namespace Tests
 
         public void Dispose()
         {
-            foreach (string name in new[] { "fss", "f2", "f4" })
+            string[] windows = { "fss", "f2", "f4" };
+            foreach (string name in windows)
                 Get<Form>(name).Hide();
             Form.Close();
             Form.Dispose();
-            UI.Pump(100);
+            UI.DestroyWindows(windows.Select(Get<Form>));
         }
     }
 
@@ -257,6 +273,7 @@ namespace Tests
             };
             Application.Idle += idle;
             AppDomain.CurrentDomain.ExecuteAssembly((string)AppDomain.CurrentDomain.GetData("exe"));
+            UI.DestroyWindows(Application.OpenForms.Cast<Form>().ToList());
         }
 
         /// <summary>In a start: the program's main window.</summary>
@@ -320,11 +337,12 @@ namespace Tests
 
         public void Dispose()
         {
-            foreach (string name in new[] { "fss", "f2" })
+            string[] windows = { "fss", "f2" };
+            foreach (string name in windows)
                 Get<Form>(name).Hide();
             Form.Close();
             Form.Dispose();
-            UI.Pump(100);
+            UI.DestroyWindows(windows.Select(Get<Form>));
         }
     }
 }
