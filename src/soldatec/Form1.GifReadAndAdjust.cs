@@ -64,7 +64,6 @@ namespace soldatec
 				motoimage.Add(gifDecoder.GetFrame(i));
 				// For 4 frames this reports 12, 37, 62 and 87, so the bar never reaches 100 here.
 				processRateRead = (i * 100 + 50) / fnums;
-				invoker = new MethodInvoker(this.processbarR);
 				this.Invoke(invoker);
 			}
 
@@ -137,50 +136,50 @@ namespace soldatec
 		}
 
 		/// <summary>
-		/// Copies only pixels whose red, green and blue are all nonzero, with alpha set to num.
+		/// Copies only pixels whose red, green and blue are all nonzero, with their alpha set to alpha.
 		/// Other pixels keep the new bitmap's initial value. Shows the error and returns null on
 		/// failure.
 		/// </summary>
-		public unsafe Bitmap PTransparentAdjust(Bitmap src, int num)
+		public unsafe Bitmap PTransparentAdjust(Bitmap src, int alpha)
 		{
 			try
 			{
 				int width = src.Width;
 				int height = src.Height;
-				Bitmap flag = new Bitmap(src.Width, src.Height, PixelFormat.Format32bppArgb);
+				Bitmap result = new Bitmap(src.Width, src.Height, PixelFormat.Format32bppArgb);
 				BitmapData bi = src.LockBits(new Rectangle(0, 0, width, height), ImageLockMode.ReadOnly, PixelFormat.Format32bppArgb);
-				BitmapData bi2 = flag.LockBits(new Rectangle(0, 0, width, height), ImageLockMode.WriteOnly, PixelFormat.Format32bppArgb);
-				byte* numPtr = (byte*)((byte*)bi.Scan0.ToPointer());
-				byte* numPtr2 = (byte*)((byte*)bi2.Scan0.ToPointer());
+				BitmapData bi2 = result.LockBits(new Rectangle(0, 0, width, height), ImageLockMode.WriteOnly, PixelFormat.Format32bppArgb);
+				byte* srcPixel = (byte*)bi.Scan0.ToPointer();
+				byte* dstPixel = (byte*)bi2.Scan0.ToPointer();
 				for (int i = 0; i < height; i++)
 				{
 					for (int j = 0; j < width; j++)
 					{
-						byte red = numPtr[2];
-						byte green = numPtr[1];
-						byte blue = numPtr[0];
+						byte red = srcPixel[2];
+						byte green = srcPixel[1];
+						byte blue = srcPixel[0];
 						if (red != 0 && green != 0 && blue != 0) {
-							*(numPtr2 + 1) = (byte)green;
-							*(numPtr2 + 2) = (byte)red;
-							*(numPtr2 + 3) = (byte)num;
-							*(numPtr2 + 0) = (byte)blue;
+							*(dstPixel + 1) = green;
+							*(dstPixel + 2) = red;
+							*(dstPixel + 3) = (byte)alpha;
+							*(dstPixel + 0) = blue;
 						}
 					
-						numPtr = (byte*)(numPtr + 4);
-						numPtr2 = (byte*)(numPtr2 + 4);
+						srcPixel += 4;
+						dstPixel += 4;
 					}
 					// Skips any row padding. Both bitmaps share size and format, so one stride
 					// serves both.
-					numPtr += bi.Stride - width * 4;
-					numPtr2 += bi.Stride - width * 4;
+					srcPixel += bi.Stride - width * 4;
+					dstPixel += bi.Stride - width * 4;
 				}
 				src.UnlockBits(bi);
-				flag.UnlockBits(bi2);
-				return flag;
+				result.UnlockBits(bi2);
+				return result;
 			}
 			catch (Exception exception)
 			{
-				MessageBox.Show(exception.Message.ToString());
+				MessageBox.Show(exception.Message);
 				return null;
 			}
 		}
