@@ -20,7 +20,6 @@ namespace soldatec
             // The thumbnail is replaced at the item's own ImageIndex. After inserts that index no
             // longer equals the frame position.
             imageList1.Images[listView1.Items[nextpic].ImageIndex] = newimg;
-            gh.Dispose();
             listView1.Refresh();
         }
         private void labelwz_MouseDown(object sender, MouseEventArgs e)
@@ -236,8 +235,7 @@ namespace soldatec
         {
             // Both coordinates move by the same trackBarXL value. For example, (10,20) with value
             // 5 gives (15,25).
-            Point outpoint = new Point(inpoint.X + trackBarXL.Value, inpoint.Y + trackBarXL.Value);
-            return outpoint;
+            return new Point(inpoint.X + trackBarXL.Value, inpoint.Y + trackBarXL.Value);
         }
         private void picEdit_MouseMove(object sender, MouseEventArgs e)
         {
@@ -379,8 +377,7 @@ namespace soldatec
             int rx = 0, ry = 0;
             if (drawstartp.X > e.Location.X) { rx = e.Location.X; } else { rx = drawstartp.X; }
             if (drawstartp.Y > e.Location.Y) { ry = e.Location.Y; } else { ry = drawstartp.Y; }
-            Rectangle newrec = new Rectangle(rx, ry, Math.Abs(e.Location.X - drawstartp.X), Math.Abs(e.Location.Y - drawstartp.Y));
-            return newrec;
+            return new Rectangle(rx, ry, Math.Abs(e.Location.X - drawstartp.X), Math.Abs(e.Location.Y - drawstartp.Y));
         }
 
 
@@ -532,16 +529,15 @@ namespace soldatec
             }
             else
             {
-                int lk = listView1.CheckedItems.Count;
-                foreach (ListViewItem xen in new System.Collections.ArrayList(listView1.Items))
+                foreach (ListViewItem item in new System.Collections.ArrayList(listView1.Items))
                 {
-                    if (xen.Checked)
+                    if (item.Checked)
                     {
                         // The frame is removed at the item's index before the item itself goes,
                         // because Index only refers to the matching frame while the item is still
                         // in the list.
-                        motoimage.RemoveAt(xen.Index);
-                        xen.Remove();
+                        motoimage.RemoveAt(item.Index);
+                        item.Remove();
                     }
                 }
                 listView1.Refresh();

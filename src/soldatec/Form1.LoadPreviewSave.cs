@@ -92,11 +92,11 @@ namespace soldatec
             buttonShow.Enabled = false;
             buttonTitle.Enabled = false;
 
-            int width, width2;
+            int posX, posY;
 
             // Only the last two outputs, imgWidth and imgHeight, are kept. The first two are
             // discarded.
-            this.catchScreenSize(out width, out width2, out this.imgWidth, out this.imgHeight);
+            this.catchScreenSize(out posX, out posY, out this.imgWidth, out this.imgHeight);
 
             fss.Controls.Add(picCatch);     // 加加捕获屏幕的按钮
 
@@ -184,7 +184,7 @@ namespace soldatec
             // by backgroundWorkerRead instead of starting empty.
             if (this.Tag != null)
             {                
-                    gifpath = ((String[])this.Tag)[0].ToString(); 
+                    gifpath = ((String[])this.Tag)[0];
 
                     motoimage.Clear();
                     listView1.Clear();
@@ -289,9 +289,9 @@ namespace soldatec
 
         private void comboBoxType_SelectionChangeCommitted(object sender, EventArgs e)
         {
-            int width, width2;
+            int posX, posY;
 
-            this.catchScreenSize(out width, out width2, out this.imgWidth, out this.imgHeight);
+            this.catchScreenSize(out posX, out posY, out this.imgWidth, out this.imgHeight);
         }
 
         private void buttonSetSCREEN_Click(object sender, EventArgs e)
@@ -399,13 +399,13 @@ namespace soldatec
 
             String sSaveFile = saveFileDialog1.FileName;
 
-            AnimatedGifEncoder e1 = new AnimatedGifEncoder();
-            e1.Start(sSaveFile);
-            e1.SetRepeat(0);
-            e1.SetQuality(18);
-            e1.SetDispose(3);
+            AnimatedGifEncoder encoder = new AnimatedGifEncoder();
+            encoder.Start(sSaveFile);
+            encoder.SetRepeat(0);
+            encoder.SetQuality(18);
+            encoder.SetDispose(3);
 
-            e1.SetFrameRate(workFps);
+            encoder.SetFrameRate(workFps);
 
             // At most 10000 frames are encoded. The loop ends earlier once i reaches the frame
             // count.
@@ -424,11 +424,9 @@ namespace soldatec
                 g2.DrawImage(motoimage[i], new Rectangle(0, 0, rwidth, rheight), new Rectangle(0, 0, motoimage[i].Width, motoimage[i].Height), GraphicsUnit.Pixel); //重画改变尺寸
                 addtitle(g2, rwidth, rheight);
 
-                System.Drawing.Color color = System.Drawing.Color.Empty;
+                encoder.SetTransparent(Color.Empty);
 
-              e1.SetTransparent(color);   
-
-                e1.AddFrame(img2);
+                encoder.AddFrame(img2);
                 g2.Dispose();
                 img2.Dispose();
 
@@ -442,7 +440,7 @@ namespace soldatec
                 BeginInvoke(invoker);
             }
 
-            e.Result = e1.Finish();
+            e.Result = encoder.Finish();
         }
 
         private void processbar()
@@ -473,12 +471,12 @@ namespace soldatec
             catch (Exception e1)
             { }
 
-            System.Collections.Specialized.StringCollection strigCollection = new System.Collections.Specialized.StringCollection();
+            System.Collections.Specialized.StringCollection fileDropList = new System.Collections.Specialized.StringCollection();
 
-            strigCollection.Add(saveFileDialog1.FileName);
+            fileDropList.Add(saveFileDialog1.FileName);
             // The saved file is put on the clipboard as a file-drop list, so it pastes as a file
             // rather than as a path string.
-            System.Windows.Forms.Clipboard.SetFileDropList(strigCollection);
+            System.Windows.Forms.Clipboard.SetFileDropList(fileDropList);
             label11.Text = "文件已存入剪贴板，可直接粘贴。";
             labelReady.Text = "已生成文件：" + saveFileDialog1.FileName;
         }
@@ -860,7 +858,7 @@ namespace soldatec
 
         void newGif()     //作动图的框架
         {
-            picEdit.Image = motoimage[(int)0];
+            picEdit.Image = motoimage[0];
             picEdit.Height = picEdit.Image.Height;
             picEdit.Width = picEdit.Image.Width;
 
@@ -964,7 +962,7 @@ namespace soldatec
             {
                 // Drawing goes straight into the stored frame, so the text becomes part of
                 // motoimage. It is not an overlay.
-                System.Drawing.Graphics g = Graphics.FromImage(motoimage[(int)(listView1.CheckedItems[i].Index)]);
+                System.Drawing.Graphics g = Graphics.FromImage(motoimage[listView1.CheckedItems[i].Index]);
                 // This is the inverse of the save scaling and maps picEdit coordinates back to
                 // image pixels. An 800-wide image shown 400 wide gives dx 2, so a label at x 50 is
                 // drawn at x 100 and a 12pt font becomes 24pt.
@@ -976,7 +974,7 @@ namespace soldatec
 
                 Point p = new Point(x, y);
 
-                Font f = new Font(labelwz.Font.FontFamily, (float)(labelwz.Font.Size * (float)dx), labelwz.Font.Style);
+                Font f = new Font(labelwz.Font.FontFamily, labelwz.Font.Size * (float)dx, labelwz.Font.Style);
 
                 if (checkBoxwz.Checked)
                 {

@@ -394,12 +394,9 @@ namespace soldatec
 
         private void catchScreen(out int posX, out int posY, out int imgW, out int imgH)
         {
-            Rectangle rect = new Rectangle();
-
             Bitmap bmp = null;
 
             Graphics gh = null;
-            rect = Screen.PrimaryScreen.Bounds;
 
             System.Drawing.Rectangle CutRect = new Rectangle();
             // 根据需要截取的的进行设置
@@ -506,7 +503,7 @@ namespace soldatec
                 // recording: the frame only refreshes picCatch as a live view.
                 if (main == 1)
                 {
-                    motoimage.Add((Bitmap)img);
+                    motoimage.Add(img);
                     tagCode++;
                     // The countdown shown in numDelay is whole seconds left: integer tagCode /
                     // workFps counts finished seconds. With inumDelay 10 and workFps 3, frame 7
@@ -518,7 +515,7 @@ namespace soldatec
                 }
                 if (main == 0)
                 {
-                    picCatch.Image = (Bitmap)img;
+                    picCatch.Image = img;
                 }
             }
             catch (Exception)
@@ -619,7 +616,6 @@ namespace soldatec
             // While main is 2 no frame is captured and tagCode does not advance, so neither the
             // countdown nor the automatic stop moves.
             if (main == 2) return;
-            int foreGroundWindowHandle = GetForegroundWindow();    //前台窗口句柄
             captureTag();
             timerNum++;
         }
@@ -628,8 +624,7 @@ namespace soldatec
         {
             buttonPause.Text = "暂停";
             int px, py;
-            Rectangle rect = new Rectangle();
-            rect = Screen.PrimaryScreen.Bounds;
+            Rectangle rect = Screen.PrimaryScreen.Bounds;
             // The button caption is the recorder's state, and these literals must match the
             // captions set below. Renaming a caption without changing its case label leaves the
             // button doing nothing.
