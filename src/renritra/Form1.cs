@@ -448,8 +448,8 @@ namespace renritra
             // so that tick simply produces no frame.
             try
             {
-                int t1, t2, t3, t4;
-                catchScreen(out t1, out t2, out t3, out t4);//缩放线程_小场景
+                int posX, posY, imgW, imgH;
+                catchScreen(out posX, out posY, out imgW, out imgH);//缩放线程_小场景
                 if (main == 1)
                 {
                     // Frames are stored from index 61 upward. Preview and save both start at 61
@@ -460,7 +460,7 @@ namespace renritra
 
                 if (main == 0)//预览场景
                 {
-                    pic.Image = (Bitmap)img;
+                    pic.Image = img;
                 }
             }
             catch (Exception)
@@ -746,8 +746,8 @@ namespace renritra
             buttonShow.Enabled = false;//预览保存系按钮
             buttonTitle.Enabled = false;//保存按钮
 
-            int t1, t2;
-            catchScreenSize(out t1, out t2, out imgWidth, out imgHeight);//获取取景窗口大小
+            int posX, posY;
+            catchScreenSize(out posX, out posY, out imgWidth, out imgHeight);//获取取景窗口大小
 
             fss.Controls.Add(pic);
             pic.Dock = DockStyle.Fill;
@@ -854,8 +854,8 @@ namespace renritra
             {
                 tabControlStep2.SelectedIndex = 0;
 
-                int t1, t2;
-                catchScreenSize(out t1, out t2, out imgWidth, out imgHeight);//获取取景窗口大小
+                int posX, posY;
+                catchScreenSize(out posX, out posY, out imgWidth, out imgHeight);//获取取景窗口大小
             }
         }
 
@@ -975,17 +975,17 @@ namespace renritra
                     // workFps is read only here. Preview and save reuse it, so changing the FPS
                     // box after recording does not change the saved frame delay.
                     workFps = (int)numericUpDownFPS.Value;
-                    int t1, t2;
+                    int posX, posY;
                     // This must run before the first tick, because catchScreen rescales every
                     // frame to imgWidth x imgHeight.
-                    catchScreenSize(out t1, out t2, out imgWidth, out imgHeight);//获取取景窗口大小.发开始录的时候就要计算。不然里面看不到东西      
+                    catchScreenSize(out posX, out posY, out imgWidth, out imgHeight);//获取取景窗口大小.发开始录的时候就要计算。不然里面看不到东西      
 
                     if (comboBoxType.SelectedIndex == 0)//指定位置录制方式
                     {
                         // The reversible frames are drawn 2 and 3 pixels outside the capture area,
                         // so they do not show up inside the recorded pixels.
-                        ControlPaint.DrawReversibleFrame(new Rectangle(t1 - 2, t2 - 2, imgWidth + 4, imgHeight + 4), Color.Transparent, FrameStyle.Thick);
-                        ControlPaint.DrawReversibleFrame(new Rectangle(t1 - 3, t2 - 3, imgWidth + 6, imgHeight + 6), Color.OrangeRed, FrameStyle.Thick);
+                        ControlPaint.DrawReversibleFrame(new Rectangle(posX - 2, posY - 2, imgWidth + 4, imgHeight + 4), Color.Transparent, FrameStyle.Thick);
+                        ControlPaint.DrawReversibleFrame(new Rectangle(posX - 3, posY - 3, imgWidth + 6, imgHeight + 6), Color.OrangeRed, FrameStyle.Thick);
                     }
 
                     motoimage = null;
@@ -993,8 +993,6 @@ namespace renritra
                     // The longest auto-stop, 100 s (numDelay keeps the NumericUpDown default
                     // maximum) at 20 fps, needs only about 2000.
                     motoimage = new Image[10000];
-                    Rectangle rect;
-                    rect = Screen.PrimaryScreen.Bounds;//屏幕的大小捕获
                     main = 1;//开始
                     buttonPause.Enabled = true;//暂停
                     titleAdd();//加水印
@@ -1888,8 +1886,7 @@ namespace renritra
         /// </summary>
         private void button1_Click(object sender, EventArgs e)
         {
-            bool flag = true;
-            if (f2.Visible == flag)//结束预览
+            if (f2.Visible)//结束预览
             {
                 f2.Hide();
                 timerMouse.Stop();
@@ -1941,13 +1938,13 @@ namespace renritra
             string saveFilename = saveFileDialog1.FileName;
 
             //创建GIF生成器
-            AliceGif.AnimatedGifEncoder e1 = new AnimatedGifEncoder();
+            AnimatedGifEncoder encoder = new AnimatedGifEncoder();
 
-            e1.Start(saveFilename);
+            encoder.Start(saveFilename);
             // The per-frame delay matches the capture interval, so playback runs at recording
             // speed. At 3 fps it is 333 ms.
-            e1.SetDelay(1000 / workFps);
-            e1.SetRepeat(0);
+            encoder.SetDelay(1000 / workFps);
+            encoder.SetRepeat(0);
             // The save reads frames from slot 61 up to the first empty slot, the same range the
             // preview plays.
             for (int n = 61; n < 10000; n++)
@@ -1966,7 +1963,7 @@ namespace renritra
                 graph.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
                 graph.DrawImage(motoimage[n], new Rectangle(0, 0, wdb, hdb), new Rectangle(0, 0, motoimage[n].Width, motoimage[n].Height), GraphicsUnit.Pixel);
 
-                e1.AddFrame(bitMap);//每一帧
+                encoder.AddFrame(bitMap);//每一帧
                 graph.Dispose();
                 bitMap.Dispose();
 
@@ -1980,7 +1977,7 @@ namespace renritra
 
             }
 
-            e.Result = e1.Finish();//结束
+            e.Result = encoder.Finish();//结束
         }
 
         int processRate;
@@ -2028,21 +2025,21 @@ namespace renritra
             {
                 return;
             }
-            int X = 20;
+            int fs = 20;
             // The glyph size is the smaller of 70 % of the width shared among the characters and
-            // 30 % of the height. For a 580x330 frame with an 11-character title: X1 = 406/11 = 36
-            // and X2 = 99, so X = 36, giving font size 27 and origin (92, 129).
-            int X1 = imgWidth * 7 / 10 / textBoxTitle.Text.Length;//水印不会太靠边
-            int X2 = (int)imgHeight * 3 / 10;//水印不会太靠边
-            if (X2 > X1) { X = X1; } else { X = X2; }//取最小值
-            Point titlePox = new Point(imgWidth / 2 - textBoxTitle.Text.Length * X / 2, imgHeight / 2 - X);
+            // 30 % of the height. For a 580x330 frame with an 11-character title: fs1 = 406/11 = 36
+            // and fs2 = 99, so fs = 36, giving font size 27 and origin (92, 129).
+            int fs1 = imgWidth * 7 / 10 / textBoxTitle.Text.Length;//水印不会太靠边
+            int fs2 = imgHeight * 3 / 10;//水印不会太靠边
+            if (fs2 > fs1) { fs = fs1; } else { fs = fs2; }//取最小值
+            Point titlePox = new Point(imgWidth / 2 - textBoxTitle.Text.Length * fs / 2, imgHeight / 2 - fs);
 
             Bitmap bitMap = null;
             Graphics graph = null;
             bitMap = new Bitmap(imgWidth, imgHeight, setPixelFormat);
             graph = Graphics.FromImage(bitMap);
             graph.FillRectangle(Brushes.White, 0, 0, imgWidth, imgHeight);
-            Font f = new Font("宋体", X * 3 / 4);
+            Font f = new Font("宋体", fs * 3 / 4);
             graph.DrawString(textBoxTitle.Text, f, Brushes.Red, titlePox);//水印内容
 
             Image logo = renritra.Properties.Resources.renvivikP;
